@@ -25,7 +25,18 @@ namespace RingManagerCore
 		CancelledFromNew,
 		CancelledFromModified,
 		CancelledFromUnmodified,
-		CancelledPermanently
+		CancelledPermanently,
+		// States of the GUI's filters that the core never sets
+		Disabled,
+		Updated,
+		NotPresent,
+		SPEEDCALL,
+		WAP,
+		RECYCLE,
+		BYPASS,
+		scheduled_active,
+		scheduled_deactive,
+		manual_active
 	}
 
 	/// <summary>
@@ -41,7 +52,10 @@ namespace RingManagerCore
 		RingAccess,
 		Alive,
 		CriticalError,
-		Unknown
+		Unknown,
+		// Kinds the GUI's log list tests that the core never sets
+		EXT_OUT1,
+		EXT_OUT2
 	}
 
 	public enum SynchroStateStatus

@@ -1,0 +1,126 @@
+using System;
+using System.IO;
+using System.Linq;
+using RingManagerCore;
+using Xunit;
+
+namespace RingManager.Tests
+{
+    public class PhoneBookTests
+    {
+        static User NewUser(string phone, string group)
+        {
+            return new User(phone, group, "Anna", "Rossi", "n", UserState.New, PhoneBook.MaxExpirationDate, true);
+        }
+
+        [Fact]
+        public void UsersAreAddedModifiedRemovedAndRestored()
+        {
+            PhoneBook pb = new PhoneBook();
+            pb.AddGroup(new Group("staff"));
+            User user = NewUser("+39123", "staff");
+            pb.AddUser(user);
+            user.UserState = UserState.Unmodified;
+
+            User changed = new User(user) { Name = "Bea" };
+            pb.ModifyUser(changed);
+            Assert.Equal("Bea", pb.getUserByPhone("+39123").Name);
+            Assert.Equal(UserState.Unmodified, user.UserState);   // name only: not device data
+
+            changed.Enabled = false;
+            pb.ModifyUser(changed);
+            Assert.Equal(UserState.Modified, user.UserState);
+
+            pb.RemoveUser(user);
+            Assert.Equal(UserState.CancelledFromModified, user.UserState);
+            pb.RestoreUser(user);
+            Assert.Equal(UserState.Modified, user.UserState);
+            Assert.Throws<PhoneBook.UserArgumentException>(() => pb.RestoreUser(user));
+        }
+
+        [Fact]
+        public void DuplicateUserIsRefusedButACancelledOneIsReplaced()
+        {
+            PhoneBook pb = new PhoneBook();
+            User user = NewUser("+39123", "default");
+            pb.AddUser(user);
+            Assert.Throws<PhoneBook.UserArgumentException>(() => pb.AddUser(NewUser("+39123", "default")));
+
+            pb.RemoveUser(user);
+            pb.AddUser(NewUser("+39123", "default"));
+            Assert.Equal(UserState.Modified, pb.getUserByPhone("+39123").UserState);
+            Assert.Single(pb.UserList);
+        }
+
+        [Fact]
+        public void UserOfUnknownGroupGoesToTheDefaultGroup()
+        {
+            PhoneBook pb = new PhoneBook();
+            User user = NewUser("+39123", "nowhere");
+            Assert.Throws<PhoneBook.GroupArgumentException>(() => pb.AddUser(user));
+            Assert.Equal(PhoneBook.DefaultGroupName, user.Group);
+            Assert.Same(user, pb.getUserByPhone("+39123"));
+        }
+
+        [Fact]
+        public void GroupsAreAddedRemovedAndRestoredAndTheirUsersMoved()
+        {
+            PhoneBook pb = new PhoneBook();
+            Group staff = new Group("Staff");
+            pb.AddGroup(staff);
+            Assert.Throws<PhoneBook.GroupArgumentException>(() => pb.AddGroup(new Group("STAFF")));
+            User user = NewUser("+39123", "staff");
+            pb.AddUser(user);
+            user.UserState = UserState.Unmodified;
+
+            pb.RemoveGroup(staff);
+            Assert.Equal(GroupState.CancelledFromNew, staff.GroupState);
+            Assert.Equal(PhoneBook.DefaultGroupName, user.Group);
+            Assert.Equal(UserState.Modified, user.UserState);
+            pb.RestoreGroup(staff);
+            Assert.Equal(GroupState.New, staff.GroupState);
+
+            Assert.Throws<ArgumentException>(() => pb.RemoveGroup(pb.getGroup(PhoneBook.DefaultGroupName)));
+            Assert.Throws<PhoneBook.GroupArgumentException>(() => pb.ModifyGroup(new Group("other")));
+        }
+
+        [Fact]
+        public void PhonebookCsvExportIsReadBackByImport()
+        {
+            PhoneBook pb = new PhoneBook();
+            pb.AddGroup(new Group("staff"));
+            DateTime expiry = new DateTime(2030, 5, 6, 7, 8, 9);
+            pb.AddUser(new User("+39123", "staff", "Anna", "Rossi", "gate", UserState.New, expiry, false));
+            pb.AddUser(NewUser("+39456", "default"));
+            string file = Path.GetTempFileName();
+            Assert.True(pb.SaveToCsvFile(file));
+
+            PhoneBook imported = new PhoneBook();
+            imported.ImportFromCSV(file);
+            File.Delete(file);
+
+            Assert.True(imported.isGroupPresent("staff"));
+            Assert.Equal(2, imported.UserCount);
+            User user = imported.getUserByPhone("+39123");
+            Assert.Equal(new[] { "Anna", "Rossi", "staff", "gate" }, new[] { user.Name, user.Surname, user.Group, user.Notes.Trim() });
+            Assert.Equal(expiry, user.ExpirationDate);
+            Assert.False(user.Enabled);
+            Assert.True(imported.getUserByPhone("+39456").Enabled);
+        }
+
+        [Fact]
+        public void LogsAreWrittenToCsvWithTheirTypes()
+        {
+            ModemLogList logs = new ModemLogList();
+            logs.Add(new ModemLog(new DateTime(2026, 1, 2, 3, 4, 5), "+391234567890", "open", LogType.RingAccess));
+            PhoneBook pb = new PhoneBook();
+            pb.AddUser(new User("+391234567890", "default", "Anna", "Rossi", "", UserState.New, PhoneBook.MaxExpirationDate, true));
+            logs.PopulateLogsWithName(pb);
+            string file = Path.GetTempFileName();
+            Assert.True(logs.SaveToCSV(file));
+            string[] lines = File.ReadAllLines(file);
+            File.Delete(file);
+            Assert.Equal(new DateTime(2026, 1, 2, 3, 4, 5) + ", +39 123 4567890, Anna Rossi, RingAccess, open", lines.Last());
+        }
+    }
+}
