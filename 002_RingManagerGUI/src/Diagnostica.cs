@@ -1,10 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.Windows.Forms;
-using RingManager.Import;
-using ManagerCore.GPMachine;
-using ManagerCore.PowerDB;
-using ManagerCore.Common.Configuration;
 using System.IO.Ports;
 
 namespace RingManagerGUI

@@ -208,8 +208,8 @@ namespace RingManagerGUI
                 if (gp.GroupName.ToLower() != PhoneBook.DefaultGroupName.ToLower()) // the group is not default
                 {
                     string gName = gp.GroupName;
-                    // Groups in the deleted, delete or undelete states are not offered as targets.
-                    if ((gp.GroupState != GroupState.deleted) && (gp.GroupState != GroupState.delete) && (gp.GroupState != GroupState.undelete))
+                    // Cancelled groups are not offered as targets.
+                    if ((gp.GroupState != GroupState.CancelledFromNew) && (gp.GroupState != GroupState.CancelledFromModified) && (gp.GroupState != GroupState.CancelledFromUnmodified) && (gp.GroupState != GroupState.CancelledPermanently))
                         Ring_contextMenuStrip.Items.Add(String.Format(RingManagerGUIRes.moveToGrp, gName), RingManagerGUIRes.redo_16, this.MoveToGroup_OnClick);
                 }
             }        
@@ -234,7 +234,7 @@ namespace RingManagerGUI
            var userPhoneCol = new Column("phone", RingManagerGUIRes.userListPhone, 100, item => ((User)item).Phone);
            var userGroupCol = new Column("group", RingManagerGUIRes.userListGroup, 70, item => ((User)item).Group);
            // Any state other than new, unmodified or modified shows as an empty cell.
-           var userSavedCol = new Column("state", RingManagerGUIRes.userListState, 80, item => ((((User)item).UserState == UserState.@new) ? RingManagerGUIRes.stateNew : ((User)item).UserState == UserState.unmodified ? RingManagerGUIRes.stateUnmodified : ((User)item).UserState == UserState.modified ? RingManagerGUIRes.stateModified : ""));
+           var userSavedCol = new Column("state", RingManagerGUIRes.userListState, 80, item => ((((User)item).UserState == UserState.New) ? RingManagerGUIRes.stateNew : ((User)item).UserState == UserState.Unmodified ? RingManagerGUIRes.stateUnmodified : ((User)item).UserState == UserState.Modified ? RingManagerGUIRes.stateModified : ""));
            // The time of day is cut to midnight before formatting.
            var userExpDateCol = new Column("expDate", RingManagerGUIRes.userListExpirationdDate, 110, item => ((User)item).ExpirationDate.Date.ToString());
            var userEnabledCol = new Column("enabled", RingManagerGUIRes.userListEnabled, 70, item => (((User)item).Enabled ? RingManagerGUIRes.enabled : RingManagerGUIRes.disabled) );
@@ -308,10 +308,10 @@ namespace RingManagerGUI
                 // add user to the result list
                 //
                 if ((str_number != "") && (u.Phone.ToLower().Contains(str_number)) &&
-                                            (u.UserState != UserState.deleted) && (u.UserState != UserState.delete) && (u.UserState != UserState.undelete))
+                                            (u.UserState != UserState.CancelledFromNew) && (u.UserState != UserState.CancelledFromModified) && (u.UserState != UserState.CancelledFromUnmodified) && (u.UserState != UserState.CancelledPermanently))
                     inserisci = true;
                 if ((str_surname != "") && (u.Surname.ToLower().Contains(str_surname)) &&
-                                            (u.UserState != UserState.deleted) && (u.UserState != UserState.delete) && (u.UserState != UserState.undelete))
+                                            (u.UserState != UserState.CancelledFromNew) && (u.UserState != UserState.CancelledFromModified) && (u.UserState != UserState.CancelledFromUnmodified) && (u.UserState != UserState.CancelledPermanently))
                     inserisci = true;
                 if(inserisci)
                     userListFound.AddLast(u);

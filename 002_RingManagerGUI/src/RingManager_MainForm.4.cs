@@ -7,9 +7,6 @@ using System.IO.Ports;
 using System.Linq;
 using System.Windows.Forms;
 using BinaryComponents.SuperList;
-using BinaryComponents.Utility;
-using BinaryComponents.Utility.Collections;
-using RingManagerGUI.ResourcesGui;
 using RingManagerCore;
 
 namespace RingManagerGUI
@@ -221,10 +218,10 @@ namespace RingManagerGUI
 				// Users in any removed state stay in the phone book, presumably so they can still
 				// be synchronised, but they are neither shown nor counted. iUsersCount is reset
 				// here and therefore always matches the rows listed.
-				if (   (u.UserState!=UserState.Removed)
-				    && (u.UserState!=UserState.New_Removed)
-				    && (u.UserState!=UserState.Modified_Removed)
-				    && (u.UserState!=UserState.Unmodified_Removed) )
+				if (   (u.UserState!=UserState.CancelledPermanently)
+				    && (u.UserState!=UserState.CancelledFromNew)
+				    && (u.UserState!=UserState.CancelledFromModified)
+				    && (u.UserState!=UserState.CancelledFromUnmodified) )
 				{
 					listControlUsers.Items.Add(u);
 					iUsersCount++;
@@ -543,10 +540,10 @@ namespace RingManagerGUI
 			{
 				// Groups in any removed state are hidden and left out of iGroupsCount, as with
 				// users.
-				if (   (g.GroupState!=GroupState.Removed)
-				    && (g.GroupState!=GroupState.New_Removed)
-				    && (g.GroupState!=GroupState.Modified_Removed)
-				    && (g.GroupState!=GroupState.Unmodified_Removed) )
+				if (   (g.GroupState!=GroupState.CancelledPermanently)
+				    && (g.GroupState!=GroupState.CancelledFromNew)
+				    && (g.GroupState!=GroupState.CancelledFromModified)
+				    && (g.GroupState!=GroupState.CancelledFromUnmodified) )
 				{
 					listControlGroups.Items.Add(g);
 					iGroupsCount++;

@@ -241,18 +241,18 @@ namespace RingManagerGUI
 			Column colDate = new Column("date", RingManagerGUIRes.logListDate, 200, new ColumnItemValueAccessor(delegate(object item) {return ((ModemLog)item).LogDate;}));
 			Column colPhone = new Column("phone", RingManagerGUIRes.logListPhone, 100, new ColumnItemValueAccessor(delegate(object item) {return ((ModemLog)item).LogPhone;}));
 			Column colName = new Column("name", RingManagerGUIRes.logListName, 100, new ColumnItemValueAccessor(delegate(object item) {return ((ModemLog) item).LogUserName;}));
-			// The type text merges DISCRETE and CONTINUOUS into one "access" label, and EXT_OUT1
+			// The type text merges RingAccess and SmsAccess into one "access" label, and EXT_OUT1
 			// and EXT_OUT2 into one "control" label. Any other type shows as unknown.
 			Column colType = new Column("type", RingManagerGUIRes.logListType, 100, new ColumnItemValueAccessor(delegate(object item) {
-																													 if (((ModemLog) item).LogType == LogType.DISCRETE || ((ModemLog) item).LogType == LogType.CONTINUOUS)
+																													 if (((ModemLog) item).LogType == LogType.RingAccess || ((ModemLog) item).LogType == LogType.SmsAccess)
 																														 return RingManagerGUIRes.logTypeAccess;
-																													 else if (((ModemLog) item).LogType == LogType.PROGRAMMING)
+																													 else if (((ModemLog) item).LogType == LogType.Programming)
 																														 return RingManagerGUIRes.logTypeProgramming;
 																													 else if (((ModemLog) item).LogType == LogType.EXT_OUT2 || ((ModemLog) item).LogType == LogType.EXT_OUT1)
 																														return RingManagerGUIRes.logTypeControl;
-																													 else if (((ModemLog) item).LogType == LogType.DRIN)
+																													 else if (((ModemLog) item).LogType == LogType.Drin)
 																													 	return RingManagerGUIRes.logTypeDrin;
-																													 else if (((ModemLog) item).LogType == LogType.INPUT)
+																													 else if (((ModemLog) item).LogType == LogType.Input)
 																													 	return RingManagerGUIRes.logTypeInput;
 																													 else
 																														return RingManagerGUIRes.unkwnown;}));
@@ -260,15 +260,15 @@ namespace RingManagerGUI
 			// The grouping accessor must return the same text as the display accessor. If they
 			// differ, the group headers would not match the Type column.
 			colType.GroupItemAccessor = new ColumnItemValueAccessor(delegate(object item) {
-														if (((ModemLog) item).LogType == LogType.DISCRETE || ((ModemLog) item).LogType == LogType.CONTINUOUS)
+														if (((ModemLog) item).LogType == LogType.RingAccess || ((ModemLog) item).LogType == LogType.SmsAccess)
 															return RingManagerGUIRes.logTypeAccess;
-														else if (((ModemLog) item).LogType == LogType.PROGRAMMING)
+														else if (((ModemLog) item).LogType == LogType.Programming)
 															return RingManagerGUIRes.logTypeProgramming;
 														else if (((ModemLog) item).LogType == LogType.EXT_OUT2 || ((ModemLog) item).LogType == LogType.EXT_OUT1)
 															return RingManagerGUIRes.logTypeControl;
-														else if (((ModemLog) item).LogType == LogType.DRIN)
+														else if (((ModemLog) item).LogType == LogType.Drin)
 															return RingManagerGUIRes.logTypeDrin;
-														else if (((ModemLog) item).LogType == LogType.INPUT)
+														else if (((ModemLog) item).LogType == LogType.Input)
 															return RingManagerGUIRes.logTypeInput;
 														else
 															return RingManagerGUIRes.unkwnown;} );
@@ -298,12 +298,12 @@ namespace RingManagerGUI
 			
 		}
 		/// <summary>
-		/// DISCRETE access logs are drawn in black. Every other log type, including unknown ones,
+		/// RingAccess logs are drawn in black. Every other log type, including unknown ones,
 		/// is drawn in blue.
 		/// </summary>
 		private Color setLogColor(object item)
 		{
-			if (((ModemLog)item).LogType == LogType.DISCRETE)
+			if (((ModemLog)item).LogType == LogType.RingAccess)
 				return Color.Black;
 			else
 				return Color.Blue;

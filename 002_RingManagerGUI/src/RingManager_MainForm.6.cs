@@ -323,7 +323,7 @@ namespace RingManagerGUI
             // Each group prints with the same month and two-days-per-line layout as the anonymous
             // schedule above. varTimeRange and counter are reused, so each group reassigns them
             // before use.
-            foreach (Group group in phoneBook.GroupList)
+            foreach (RingManagerCore.Group group in phoneBook.GroupList)
             {
                 // Nome gruppo
                 strString = String.Format(RingManagerGUIRes.grpNameStr, group.GroupName);

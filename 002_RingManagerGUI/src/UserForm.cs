@@ -73,9 +73,12 @@ namespace RingManagerGUI
 				this.dtpExpDate.Value = user.ExpirationDate;
 				foreach (RingManagerCore.Group group in this.phonebook.GroupList)
 				{
-					// Groups that are Deleted, Disabled, Updated or NotPresent are not offered.
+					// Cancelled groups, and groups Disabled, Updated or NotPresent, are not offered.
 					// The user's current group still gets its description shown.
-					if ((group.GroupState != RingManagerCore.GroupState.Deleted )&&
+					if ((group.GroupState != RingManagerCore.GroupState.CancelledFromNew)&&
+					    (group.GroupState != RingManagerCore.GroupState.CancelledFromModified)&&
+					    (group.GroupState != RingManagerCore.GroupState.CancelledFromUnmodified)&&
+					    (group.GroupState != RingManagerCore.GroupState.CancelledPermanently)&&
 					    (group.GroupState != RingManagerCore.GroupState.Disabled)&&
 					    (group.GroupState != RingManagerCore.GroupState.Updated )&&
 					    (group.GroupState != RingManagerCore.GroupState.NotPresent))
@@ -90,14 +93,14 @@ namespace RingManagerGUI
 					
 				if (user.UserState == RingManagerCore.UserState.New)
 					this.tbState.Text = RingManagerGUIRes.stateNew;
-				else if (user.UserState == RingManagerCore.UserState.Updated)
+				else if (user.UserState == RingManagerCore.UserState.Modified)
 					this.tbState.Text = RingManagerGUIRes.stateModified;
 				else if (user.UserState == RingManagerCore.UserState.Unmodified)
 					this.tbState.Text = RingManagerGUIRes.stateUnmodified;
-                else if (user.UserState == RingManagerCore.UserState.Deleted ||
-                         user.UserState == RingManagerCore.UserState.Disabled ||
-                         user.UserState == RingManagerCore.UserState.NotPresent ||
-                         user.UserState == RingManagerCore.UserState.Ignored)
+                else if (user.UserState == RingManagerCore.UserState.CancelledFromNew ||
+                         user.UserState == RingManagerCore.UserState.CancelledFromModified ||
+                         user.UserState == RingManagerCore.UserState.CancelledFromUnmodified ||
+                         user.UserState == RingManagerCore.UserState.CancelledPermanently)
 					this.tbState.Text = RingManagerGUIRes.stateDeleted;
 				if (user.Enabled)
 					this.comboBoxEnabled.Text = RingManagerGUIRes.enabled;
@@ -112,7 +115,10 @@ namespace RingManagerGUI
 				this.comboBoxEnabled.Text = RingManagerGUIRes.enabled;
 				foreach (RingManagerCore.Group group in this.phonebook.GroupList)
 				{
-					if ((group.GroupState != RingManagerCore.GroupState.Deleted )&&
+					if ((group.GroupState != RingManagerCore.GroupState.CancelledFromNew)&&
+					    (group.GroupState != RingManagerCore.GroupState.CancelledFromModified)&&
+					    (group.GroupState != RingManagerCore.GroupState.CancelledFromUnmodified)&&
+					    (group.GroupState != RingManagerCore.GroupState.CancelledPermanently)&&
 					    (group.GroupState != RingManagerCore.GroupState.Disabled)&&
 					    (group.GroupState != RingManagerCore.GroupState.Updated )&&
 					    (group.GroupState != RingManagerCore.GroupState.NotPresent))
@@ -285,8 +291,8 @@ namespace RingManagerGUI
                             if (this.strOriginalPhone.StartsWith("P") || this.strOriginalPhone.StartsWith("p"))
                                 this.strOriginalPhone = this.strOriginalPhone.Substring(1);
                         }
-						// The number passes if it is the user's own or belongs to a Deleted,
-						// Ignored or NotPresent entry. Otherwise the flag stays set and Save keeps
+						// The number passes if it is the user's own or belongs to a cancelled
+						// entry. Otherwise the flag stays set and Save keeps
 						// refusing.
 						if (this.phonebook.isUserPresent(testPhone))
 						{
@@ -296,9 +302,10 @@ namespace RingManagerGUI
 								this.tbPhone.Tag = false;
 								this.buttonModPhone.Visible = true;
 							}
-							else if((this.phonebook.getUserByPhone(testPhone).UserState == RingManagerCore.UserState.Deleted)||
-							        (this.phonebook.getUserByPhone(testPhone).UserState == RingManagerCore.UserState.Ignored)||
-							        (this.phonebook.getUserByPhone(testPhone).UserState == RingManagerCore.UserState.NotPresent))
+							else if((this.phonebook.getUserByPhone(testPhone).UserState == RingManagerCore.UserState.CancelledFromNew)||
+							        (this.phonebook.getUserByPhone(testPhone).UserState == RingManagerCore.UserState.CancelledFromModified)||
+							        (this.phonebook.getUserByPhone(testPhone).UserState == RingManagerCore.UserState.CancelledPermanently)||
+							        (this.phonebook.getUserByPhone(testPhone).UserState == RingManagerCore.UserState.CancelledFromUnmodified))
 							{
 								this.tbPhone.ReadOnly = true;
 								this.tbPhone.Tag = false;
