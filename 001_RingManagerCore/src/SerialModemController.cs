@@ -106,9 +106,10 @@ namespace RingManagerCore
             serialPort.Handshake = Handshake.RequestToSend;
             serialPort.PortName = portName;
             serialPort.Open();
-            serialPort.DiscardNull = true;
+            // Mono does not implement DiscardNull and throws; .NET Framework sets it.
+            try { serialPort.DiscardNull = true; } catch (NotImplementedException) { }
             // Discards anything already buffered so the first command reads a fresh reply.
-            receivedData = serialPort.ReadExisting();
+            receivedData = readExisting(serialPort);
         }
 
         public bool TestRingPassepartout() 
@@ -242,7 +243,7 @@ namespace RingManagerCore
                     // The pause lets pending output from the device arrive so it is drained before
                     // the command.
                     Thread.Sleep(500);
-                    receivedData = serialPort.ReadExisting();
+                    receivedData = readExisting(serialPort);
                     if (DataReceived != null)
                         DataReceived(this, receivedData);
                     // The PIN is substituted into the command template. The reply is judged only
@@ -287,7 +288,7 @@ namespace RingManagerCore
 
                 try
                 {
-                    receivedData = serialPort.ReadExisting();
+                    receivedData = readExisting(serialPort);
                     if (DataReceived != null)
                         DataReceived(this, receivedData);
                     serialPort.Write(SerialCommand.gsm_signal_quality);
@@ -333,7 +334,7 @@ namespace RingManagerCore
                 // The pause lets the trailing OK arrive. It is drained and dropped so it is not
                 // read as the reply to the next command.
                 Thread.Sleep(500);
-                string lost = serialPort.ReadExisting();
+                string lost = readExisting(serialPort);
 
                 serialPort.DataReceived += new SerialDataReceivedEventHandler(dataReceivedHandler);
             }
@@ -352,7 +353,7 @@ namespace RingManagerCore
 
                 try
                 {
-                    receivedData = serialPort.ReadExisting();
+                    receivedData = readExisting(serialPort);
                     if (DataReceived != null)
                         DataReceived(this, receivedData);
                     serialPort.Write(string.Format(SerialCommand.command_PUK, puk));
@@ -380,7 +381,7 @@ namespace RingManagerCore
         /// </summary>
         public void CloseConnection(string pin)
         {
-            serialPort.ReadExisting();
+            readExisting(serialPort);
             serialPort.Write(string.Format(SerialCommand.command_Close, pin));
             serialPort.Close();
         }
@@ -423,7 +424,7 @@ namespace RingManagerCore
                 serialPort.ReadTimeout = 10000;
 
 
-                receivedData = serialPort.ReadExisting();
+                receivedData = readExisting(serialPort);
                 if (DataReceived != null)
                     DataReceived(this, receivedData);
                 // One command drives five stages in a fixed order: users, groups, logs, settings,
@@ -611,7 +612,7 @@ namespace RingManagerCore
             {
                 serialPort.DataReceived -= new SerialDataReceivedEventHandler(dataReceivedHandler);
 
-                receivedData = serialPort.ReadExisting();
+                receivedData = readExisting(serialPort);
                 if (DataReceived != null)
                     DataReceived(this, receivedData);
 
@@ -633,7 +634,7 @@ namespace RingManagerCore
                         // ReadExisting returns whatever is buffered, often partial lines. The text
                         // is accumulated so a marker split across reads is still found. This loop
                         // polls without a delay.
-                        receivedData2 = serialPort.ReadExisting();
+                        receivedData2 = readExisting(serialPort);
                         sFeedback += receivedData2;
                         if (DataReceived != null)
                             DataReceived(this, receivedData2);
@@ -649,7 +650,7 @@ namespace RingManagerCore
                     {
                         if (cancelOperation)
                             return;
-                        receivedData2 = serialPort.ReadExisting();
+                        receivedData2 = readExisting(serialPort);
                         sFeedback += receivedData2;
                         if (DataReceived != null)
                             DataReceived(this, receivedData2);
@@ -664,7 +665,7 @@ namespace RingManagerCore
                     {
                         if (cancelOperation)
                             return;
-                        receivedData2 = serialPort.ReadExisting();
+                        receivedData2 = readExisting(serialPort);
                         sFeedback += receivedData2;
                         if (DataReceived != null)
                             DataReceived(this, receivedData2);
@@ -695,7 +696,7 @@ namespace RingManagerCore
             {
                 serialPort.DataReceived -= new SerialDataReceivedEventHandler(dataReceivedHandler);
 
-                receivedData = serialPort.ReadExisting();
+                receivedData = readExisting(serialPort);
                 if (DataReceived != null)
                     DataReceived(this, receivedData);
                 try
@@ -721,7 +722,7 @@ namespace RingManagerCore
             {
                 serialPort.DataReceived -= new SerialDataReceivedEventHandler(dataReceivedHandler);
 
-                receivedData = serialPort.ReadExisting();
+                receivedData = readExisting(serialPort);
                 if (DataReceived != null)
                     DataReceived(this, receivedData);
                 try
@@ -777,7 +778,7 @@ namespace RingManagerCore
                 }
                 try
                 {
-                    receivedData = serialPort.ReadExisting();
+                    receivedData = readExisting(serialPort);
                     serialPort.Write(string.Format(SerialCommand.command_ReadLogDay, log));
                 }
                 catch
@@ -791,7 +792,7 @@ namespace RingManagerCore
                         return;
                     try
                     {
-                        receivedData = serialPort.ReadExisting();
+                        receivedData = readExisting(serialPort);
                     }
                     catch
                     {
@@ -836,7 +837,7 @@ namespace RingManagerCore
                 }
                 try
                 {
-                    receivedData = serialPort.ReadExisting();
+                    receivedData = readExisting(serialPort);
                     serialPort.Write(SerialCommand.command_ReadAllLogs);
                 }
                 catch
@@ -850,7 +851,7 @@ namespace RingManagerCore
                         return;
                     try
                     {
-                        receivedData = serialPort.ReadExisting();
+                        receivedData = readExisting(serialPort);
                     }
                     catch
                     {
@@ -902,7 +903,7 @@ namespace RingManagerCore
                 }
                 try
                 {
-                    receivedData = serialPort.ReadExisting();
+                    receivedData = readExisting(serialPort);
                     if (DataReceived != null)
                         DataReceived(this, receivedData);
                     serialPort.Write(SerialCommand.command_LogList);
@@ -918,7 +919,7 @@ namespace RingManagerCore
                         return;
                     try
                     {
-                        receivedData = serialPort.ReadExisting();
+                        receivedData = readExisting(serialPort);
                     }
                     catch
                     {
@@ -1055,7 +1056,7 @@ namespace RingManagerCore
             {
                 serialPort.DataReceived -= new SerialDataReceivedEventHandler(dataReceivedHandler);
 
-                receivedData = serialPort.ReadExisting();
+                receivedData = readExisting(serialPort);
                 if (DataReceived != null)
                     DataReceived(this, receivedData);
                 serialPort.Write(SerialCommand.command_UserCount);
@@ -1092,7 +1093,7 @@ namespace RingManagerCore
                 serialPort.DataReceived -= new SerialDataReceivedEventHandler(dataReceivedHandler);
                 cancelOperation = false;
 
-                receivedData = serialPort.ReadExisting();
+                receivedData = readExisting(serialPort);
                 if (DataReceived != null)
                     DataReceived(this, receivedData);
                 serialPort.Write(SerialCommand.command_ReadAllUsers);
@@ -1102,7 +1103,7 @@ namespace RingManagerCore
                         return sFeedback;
                     try
                     {
-                        receivedData = serialPort.ReadExisting();
+                        receivedData = readExisting(serialPort);
                     }
                     catch
                     {
@@ -1225,7 +1226,7 @@ namespace RingManagerCore
             {
                 serialPort.DataReceived -= new SerialDataReceivedEventHandler(dataReceivedHandler);
 
-                receivedData = serialPort.ReadExisting();
+                receivedData = readExisting(serialPort);
                 if (DataReceived != null)
                     DataReceived(this, receivedData);
                 serialPort.Write(SerialCommand.command_GroupCount);
@@ -1267,7 +1268,7 @@ namespace RingManagerCore
                 {
                     if (cancelOperation)
                         return sFeedback;
-                    receivedData = serialPort.ReadExisting();
+                    receivedData = readExisting(serialPort);
                     sFeedback += receivedData;
                     if (ModemActionStep != null && receivedData.Contains("@"))
                         ModemActionStep(this, new ModemControllerEventArgs(RingDllRes.readingGrps, groupCount));
@@ -2123,7 +2124,7 @@ namespace RingManagerCore
                 {
 
 
-                    receivedData = serialPort.ReadExisting();
+                    receivedData = readExisting(serialPort);
                     if (DataReceived != null)
                         DataReceived(this, receivedData);
                     serialPort.Write(st);
@@ -2171,7 +2172,7 @@ namespace RingManagerCore
                     ModemActionStarted(this, new ModemControllerEventArgs(RingDllRes.readingSettings, total));
                 serialPort.DataReceived -= new SerialDataReceivedEventHandler(dataReceivedHandler);
 
-                receivedData = serialPort.ReadExisting();
+                receivedData = readExisting(serialPort);
                 if (DataReceived != null)
                     DataReceived(this, receivedData);
 
@@ -2182,7 +2183,7 @@ namespace RingManagerCore
                         return readSettings;
                     try
                     {
-                        receivedData = serialPort.ReadExisting();
+                        receivedData = readExisting(serialPort);
                     }
                     catch (Exception e)
                     {
@@ -2216,7 +2217,7 @@ namespace RingManagerCore
                             return readSettings;
                         try
                         {
-                            receivedData = serialPort.ReadExisting();
+                            receivedData = readExisting(serialPort);
                         }
                         catch (Exception e)
                         {
@@ -2423,7 +2424,7 @@ namespace RingManagerCore
             {
                 serialPort.DataReceived -= new SerialDataReceivedEventHandler(dataReceivedHandler);
 
-                receivedData = serialPort.ReadExisting();
+                receivedData = readExisting(serialPort);
                 if (DataReceived != null)
                     DataReceived(this, receivedData);
                 try
@@ -2459,7 +2460,7 @@ namespace RingManagerCore
             {
                 serialPort.DataReceived -= new SerialDataReceivedEventHandler(dataReceivedHandler);
 
-                receivedData = serialPort.ReadExisting();
+                receivedData = readExisting(serialPort);
                 if (DataReceived != null)
                     DataReceived(this, receivedData);
                 try
@@ -2495,7 +2496,7 @@ namespace RingManagerCore
             {
                 serialPort.DataReceived -= new SerialDataReceivedEventHandler(dataReceivedHandler);
 
-                receivedData = serialPort.ReadExisting();
+                receivedData = readExisting(serialPort);
                 if (DataReceived != null)
                     DataReceived(this, receivedData);
                 try
@@ -2885,7 +2886,7 @@ namespace RingManagerCore
             {
                 try
                 {
-                    receivedData = ((SerialPort)sender).ReadExisting();
+                    receivedData = readExisting((SerialPort)sender);
                 }
                 catch (Exception exc)
                 {
@@ -2894,6 +2895,13 @@ namespace RingManagerCore
                 if (DataReceived != null)
                     DataReceived(this, receivedData);
             }
+        }
+
+        // Mono's ReadExisting waits ReadTimeout and throws when nothing is buffered; .NET Framework
+        // returns "" at once, which every caller expects.
+        private static string readExisting(SerialPort port)
+        {
+            return port.BytesToRead == 0 ? "" : port.ReadExisting();
         }
 
         /// <summary>

@@ -11,10 +11,9 @@ using System.Data.SqlClient;
 using System.Drawing.Drawing2D;
 using System.Net.Sockets;
 
-using WindowsForms.FormLanguageSwitch;
 
 using RingManagerCore;
-using PieChart;
+using Synchronization = RingManagerCore.Synchronization;
 
 namespace RingManagerGUI
 {
@@ -99,7 +98,7 @@ namespace RingManagerGUI
 							newPhonebook.ImportFromExcelFile(strImportFileName);
 							
 							
-							Synchronization synchro = new Synchronization();
+							Synchronization.Synchronization synchro = new Synchronization.Synchronization();
 							
 							// MODE_ADD compares the current phonebook against the imported one;
 							// newImportedGroups is passed by ref and is updated by the comparison.
@@ -180,7 +179,7 @@ namespace RingManagerGUI
 							newPhonebook.ImportFromCSV(strImportFileName);
 							
 							
-							Synchronization synchro = new Synchronization();
+							Synchronization.Synchronization synchro = new Synchronization.Synchronization();
 							
 							Synchronization.CompareResult compareResult = synchro.ComparePhoneBooksFromFile (phoneBook, newPhonebook, Synchronization.Mode.MODE_ADD, ref newImportedGroups);
 							DataTable joinedUsersTable = compareResult.GetUserTableFile();

@@ -10,7 +10,6 @@ using System.Windows.Forms;
 using System.Threading;
 using RingManagerCore;
 using RingManagerCore.Synchronization;
-using FormLanguageSwitch;
 using Win32;
 #endregion
 
@@ -18,6 +17,9 @@ namespace RingManagerGUI
 {
 	public partial class RingManager_MainForm : Form
 	{
+		private delegate void ChangeTitleCallback();
+		private delegate void CloseMonitorCallback();
+
 		#region serial port management
 		#region background worker for serial port management   //v 1.2.1
 		private void bgWorkerSerial_Connect(object sender, DoWorkEventArgs e)

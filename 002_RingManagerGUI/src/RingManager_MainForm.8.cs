@@ -27,7 +27,7 @@ namespace RingManagerGUI
 				// The local side is shown only when the chosen action will keep or send the local
 				// group. With None or Delete the box is left blank.
 				string strLocGrp =
-					(item.LocalGroup != null && (item.SelectedAction != RingManagerCore.Synchronization.Action.None && item.SelectedAction != RingManagerCore.Synchronization.Action.Delete))
+					(item.LocalGroup != null && (item.SelectedAction != RingManagerCore.Synchronization.Action.NoAction && item.SelectedAction != RingManagerCore.Synchronization.Action.Delete))
 					? (item.LocalGroup.ToLongString()) : ("");
 				string strRemGrp = (item.RemoteGroup != null) ? (item.RemoteGroup.ToLongString()) : ("");
 				rTB_localGroups.Text = strLocGrp;

@@ -12,6 +12,7 @@ using System.Windows.Forms;
 using System.ComponentModel;
 
 using RingManagerCore;
+using Synchronization = RingManagerCore.Synchronization;
 
 using RingManagerGUI.UpdateWebService;
 
@@ -105,7 +106,7 @@ namespace RingManagerGUI
 
         private MonitorForm monitorForm; 
 
-        private Synchronization synch;  
+        private Synchronization.Synchronization synch;  
         private Synchronization.CompareResult compareRes;             // Used to compare phonebook
         private Synchronization.CompareSettingsResult compareSettingRes;
         private PhoneBook modemPB;
@@ -511,7 +512,7 @@ namespace RingManagerGUI
                 OpenRingFile(fileName);
             }
 
-            synch = new Synchronization();
+            synch = new Synchronization.Synchronization();
 
             bExportedLogs = false;
             iDelUsersModem = 0;

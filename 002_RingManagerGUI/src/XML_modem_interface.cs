@@ -69,7 +69,7 @@ namespace RingManagerGUI
 				group.get_scheduled_time(i, out start, out end);
 				if (start == null || end == null)
 					continue;
-				XmlElement range = Append(element, "TimeRange");
+				XmlElement range = Append(element, "Interval");
 				range.SetAttribute("Index", i.ToString());
 				range.SetAttribute("Start", ToText(start));
 				range.SetAttribute("End", ToText(end));
@@ -87,7 +87,7 @@ namespace RingManagerGUI
 				ReadProperties(element, group);
 				for (int i = 0; i < 4; i++)
 					group.set_scheduled_time(i, null, null);
-				foreach (XmlElement range in element.GetElementsByTagName("TimeRange"))
+				foreach (XmlElement range in element.GetElementsByTagName("Interval"))
 					group.set_scheduled_time(int.Parse(range.GetAttribute("Index")),
 						(DateTime[])FromText(typeof(DateTime[]), range.GetAttribute("Start")),
 						(DateTime[])FromText(typeof(DateTime[]), range.GetAttribute("End")));
@@ -110,11 +110,16 @@ namespace RingManagerGUI
 					if (!property.CanRead || !property.CanWrite || (type.IsArray || type == typeof(ArrayList)) != (pass == 1))
 						continue;
 					object value = property.GetValue(obj, null);
-					if (value != null && (type.IsArray || type == typeof(ArrayList) || type.IsPrimitive || type.IsEnum
-						|| type == typeof(string) || type == typeof(decimal) || type == typeof(DateTime) || type == typeof(Guid)))
+					if (value != null && (IsValue(type) || type == typeof(ArrayList) || (type.IsArray && IsValue(type.GetElementType()))))
 						Append(element, property.Name).InnerText = ToText(value);
 				}
 			return element;
+		}
+
+		private static bool IsValue(Type type)
+		{
+			return type.IsPrimitive || type.IsEnum || type == typeof(string) || type == typeof(decimal)
+				|| type == typeof(DateTime) || type == typeof(Guid);
 		}
 
 		private static void ReadProperties(XmlElement element, object obj)
@@ -125,7 +130,7 @@ namespace RingManagerGUI
 				foreach (XmlNode node in element.ChildNodes)
 				{
 					PropertyInfo property = obj.GetType().GetProperty(node.Name);
-					if (property != null && property.CanWrite && node.Name != "GroupName")
+					if (property != null && property.CanWrite && node.Name != "GroupName" && !(node.FirstChild is XmlElement))
 						property.SetValue(obj, FromText(property.PropertyType, node.InnerText), null);
 				}
 			}
