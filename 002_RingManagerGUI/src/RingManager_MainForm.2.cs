@@ -407,9 +407,9 @@ namespace RingManagerGUI
 			{
 				strRingFileName = saveFileDialog.FileName;
 				
-				// LastIndexOf("\\") is -1 when the path has no backslash, and Substring(-1) then
+				// LastIndexOf is -1 when the path has no directory separator, and Substring(-1) then
 				// throws; dialog file names always carry a directory, so the split relies on that.
-				int indexToSlash = strRingFileName.LastIndexOf("\\");
+				int indexToSlash = strRingFileName.LastIndexOf(System.IO.Path.DirectorySeparatorChar);
 				// Example: "C:\data\home.xml" gives slashSubString "\home.xml",
 				// strRelativeRingFileName "home.xml" and strPath "C:\data" (no trailing
 				// backslash).
@@ -450,7 +450,7 @@ namespace RingManagerGUI
 			
 			// The path must contain a backslash; with none, Substring(-1) throws before any state
 			// is reset, and callers catch that as a failed open.
-			int indexToSlash = strRingFileName.LastIndexOf("\\");
+			int indexToSlash = strRingFileName.LastIndexOf(System.IO.Path.DirectorySeparatorChar);
 			string slashSubString = strRingFileName.Substring(indexToSlash);
 			strRelativeRingFileName = slashSubString.Substring(1);
 			
@@ -682,7 +682,7 @@ namespace RingManagerGUI
 					
 					//now I look at the end of the string there could exist a backslash
 									
-					int indexToSlash = strRingFileName.LastIndexOf("\\");
+					int indexToSlash = strRingFileName.LastIndexOf(System.IO.Path.DirectorySeparatorChar);
 					string slashSubString = strRingFileName.Substring(indexToSlash);
 					strRelativeRingFileName = slashSubString.Substring(1);
 					strPath = saveFileDialog.FileName.Substring(0, saveFileDialog.FileName.Length - slashSubString.Length);
@@ -713,7 +713,7 @@ namespace RingManagerGUI
 				strRingFileName = saveFileDialog.FileName;
 				
 				//now I look at the end of the string there could exist a backslash
-				int indexToSlash = strRingFileName.LastIndexOf("\\");
+				int indexToSlash = strRingFileName.LastIndexOf(System.IO.Path.DirectorySeparatorChar);
 				string slashSubString = strRingFileName.Substring(indexToSlash);
 				strRelativeRingFileName = slashSubString.Substring(1);
 				strPath = saveFileDialog.FileName.Substring(0, saveFileDialog.FileName.Length - slashSubString.Length);
@@ -756,7 +756,7 @@ namespace RingManagerGUI
 			bRingFileModified = false;
 			if (strRingFileName != "")
 			{
-				int indexToSlash = strRingFileName.LastIndexOf("\\");
+				int indexToSlash = strRingFileName.LastIndexOf(System.IO.Path.DirectorySeparatorChar);
 				string slashSubString = strRingFileName.Substring(indexToSlash);
 				strRelativeRingFileName = slashSubString.Substring(1);
 				strPath =	strRingFileName.Substring(0, strRingFileName.Length - slashSubString.Length);
@@ -800,7 +800,7 @@ namespace RingManagerGUI
 			bRingFileModified = false;
 			if (strRingFileName != "")
 			{
-				int indexToSlash = strRingFileName.LastIndexOf("\\");
+				int indexToSlash = strRingFileName.LastIndexOf(System.IO.Path.DirectorySeparatorChar);
 				string slashSubString = strRingFileName.Substring(indexToSlash);
 				strRelativeRingFileName = slashSubString.Substring(1);
 				strPath =	strRingFileName.Substring(0, strRingFileName.Length - slashSubString.Length);
@@ -945,7 +945,7 @@ namespace RingManagerGUI
 				sFileCsvName = saveFileDialogCsv.FileName;
 				
 			    //now I look at the end of the string there could exist a backslash
-				int indexToSlash = sFileCsvName.LastIndexOf("\\");
+				int indexToSlash = sFileCsvName.LastIndexOf(System.IO.Path.DirectorySeparatorChar);
 				string slashSubString = sFileCsvName.Substring(indexToSlash);
 				string strRelativeFileName = slashSubString.Substring(1);
 				bool bExportResult = phoneBook.SaveToCsvFile(sFileCsvName);

@@ -492,6 +492,9 @@ namespace RingManagerGUI
 
 		private void btnUpdateCredit_Click(object sender, System.EventArgs e)
 		{
+			// The device answers with OK; the credit comes back with its settings.
+			if (modemCheckAndConnect())
+				(modemController as SerialModemController).CheckCredit();
 		}
 
 		private void updateAnonimousGroupDescription(RingManagerCore.Group group)

@@ -533,7 +533,7 @@ namespace RingManagerGUI
 				//get the path of the file
 				sFileCsvName = saveFileDialogCsv.FileName;
 				//to split the name of the file
-				int i = sFileCsvName.LastIndexOf("\\");
+				int i = sFileCsvName.LastIndexOf(System.IO.Path.DirectorySeparatorChar);
 				// Substring(i) keeps the backslash, and the next line removes it, leaving only the
 				// file name for the message.
 				string temp = sFileCsvName.Substring(i);

@@ -118,9 +118,7 @@ namespace RingManagerGUI
             if (modemSettings.AnonimousAccess == true) strString = RingManagerGUIRes.devEnabledAnon;
             else strString = RingManagerGUIRes.devDisabledAnon;
             stringPrintList.AddLast(strString);
-            // The first enabled month has to assign and not append. When January is off, strString
-            // still holds the firmware-version line and the month names are added after it.
-            if (modemSettings.AnonimousAccessGroup.EnabledMonths[0]) strString = RingDllRes.January + ", ";
+            strString = modemSettings.AnonimousAccessGroup.EnabledMonths[0] ? RingDllRes.January + ", " : "";
             if (modemSettings.AnonimousAccessGroup.EnabledMonths[1]) strString += RingDllRes.February + ", ";
             if (modemSettings.AnonimousAccessGroup.EnabledMonths[2]) strString += RingDllRes.March + ", ";
             if (modemSettings.AnonimousAccessGroup.EnabledMonths[3]) strString += RingDllRes.April + ", ";
@@ -133,9 +131,8 @@ namespace RingManagerGUI
             if (modemSettings.AnonimousAccessGroup.EnabledMonths[10]) strString += RingDllRes.November + ", ";
             if (modemSettings.AnonimousAccessGroup.EnabledMonths[11]) strString += RingDllRes.December + ", ";
             // This drops the trailing ", " after the last month; for example "May, June, " becomes
-            // "May, June". If no month and no earlier text ends in a separator, this cuts real
-            // characters.
-            strString = strString.Substring(0, strString.Length - 2);
+            // "May, June".
+            strString = strString.TrimEnd(',', ' ');
             stringPrintList.AddLast(RingManagerGUIRes.enabledMonths);
             stringPrintList.AddLast(strString);
             strString = RingDllRes.hourRanges;
@@ -325,6 +322,7 @@ namespace RingManagerGUI
             // before use.
             foreach (RingManagerCore.Group group in phoneBook.GroupList)
             {
+                if (group.GroupState == GroupState.CancelledFromNew || group.GroupState == GroupState.CancelledFromModified || group.GroupState == GroupState.CancelledFromUnmodified || group.GroupState == GroupState.CancelledPermanently) continue;
                 // Nome gruppo
                 strString = String.Format(RingManagerGUIRes.grpNameStr, group.GroupName);
                 stringPrintList.AddLast(strString);
@@ -332,10 +330,7 @@ namespace RingManagerGUI
                 if (group.Enabled == true) strString = RingManagerGUIRes.devEnabledAnon;
                 else strString = RingManagerGUIRes.devDisabledAnon;
                 stringPrintList.AddLast(strString);
-                // This assignment replaces the hour-ranges heading already in strString. It
-                // happens only when January is enabled; otherwise the heading stays in front of
-                // the month list.
-                if (group.EnabledMonths[0]) strString = RingDllRes.January + ", ";
+                strString = group.EnabledMonths[0] ? RingDllRes.January + ", " : "";
                 if (group.EnabledMonths[1]) strString += RingDllRes.February + ", ";
                 if (group.EnabledMonths[2]) strString += RingDllRes.March + ", ";
                 if (group.EnabledMonths[3]) strString += RingDllRes.April + ", ";
@@ -347,7 +342,7 @@ namespace RingManagerGUI
                 if (group.EnabledMonths[9]) strString += RingDllRes.October + ", ";
                 if (group.EnabledMonths[10]) strString += RingDllRes.November + ", ";
                 if (group.EnabledMonths[11]) strString += RingDllRes.December + ", ";
-                strString = strString.Substring(0, strString.Length - 2);
+                strString = strString.TrimEnd(',', ' ');
                 stringPrintList.AddLast(RingManagerGUIRes.enabledMonths);
                 stringPrintList.AddLast(strString);
                 strString = RingDllRes.hourRanges;
@@ -520,6 +515,7 @@ namespace RingManagerGUI
             stringPrintList.AddLast("");
             foreach (User user in phoneBook.UserList)
             {
+                if (user.UserState == UserState.CancelledFromNew || user.UserState == UserState.CancelledFromModified || user.UserState == UserState.CancelledFromUnmodified || user.UserState == UserState.CancelledPermanently) continue;
                 // Nome e cognome utente
                 strString = String.Format(RingManagerGUIRes.usrNameSurnameStr, user.Name, user.Surname);
                 stringPrintList.AddLast(strString);

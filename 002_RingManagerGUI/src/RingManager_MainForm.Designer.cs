@@ -26,6 +26,7 @@ namespace RingManagerGUI
             this.printPreviewToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.toolStripSeparator2 = new System.Windows.Forms.ToolStripSeparator();
             this.importPhonebookFromCsvToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.exportPhonebookToCsvToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.exportLogToCsvToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.toolStripSeparator3 = new System.Windows.Forms.ToolStripSeparator();
             this.chiudiToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
@@ -387,6 +388,7 @@ namespace RingManagerGUI
             this.printPreviewToolStripMenuItem,
             this.toolStripSeparator2,
             this.importPhonebookFromCsvToolStripMenuItem,
+            this.exportPhonebookToCsvToolStripMenuItem,
             this.exportLogToCsvToolStripMenuItem,
             this.toolStripSeparator3,
             this.chiudiToolStripMenuItem,
@@ -456,6 +458,12 @@ namespace RingManagerGUI
             this.importPhonebookFromCsvToolStripMenuItem.Name = "importPhonebookFromCsvToolStripMenuItem";
             resources.ApplyResources(this.importPhonebookFromCsvToolStripMenuItem, "importPhonebookFromCsvToolStripMenuItem");
             this.importPhonebookFromCsvToolStripMenuItem.Click += new System.EventHandler(this.importPhonebookFromCsvExcelToolStripMenuItem_Click);
+            // 
+            // exportPhonebookToCsvToolStripMenuItem
+            // 
+            this.exportPhonebookToCsvToolStripMenuItem.Name = "exportPhonebookToCsvToolStripMenuItem";
+            resources.ApplyResources(this.exportPhonebookToCsvToolStripMenuItem, "exportPhonebookToCsvToolStripMenuItem");
+            this.exportPhonebookToCsvToolStripMenuItem.Click += new System.EventHandler(this.exportPhonebookToCsvToolStripMenuItem_Click);
             // 
             // exportLogToCsvToolStripMenuItem
             // 

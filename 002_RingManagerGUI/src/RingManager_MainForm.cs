@@ -308,6 +308,7 @@ namespace RingManagerGUI
         private ToolStripMenuItem importLogsToolStripMenuItem;
         private CheckBox cbAnswerSMS;
         private ToolStripMenuItem importPhonebookFromCsvToolStripMenuItem;
+        private ToolStripMenuItem exportPhonebookToCsvToolStripMenuItem;
         private ToolStripSeparator toolStripSeparator3;
         private ToolStripMenuItem exportLogToCsvToolStripMenuItem;
         private SaveFileDialog saveFileDialogCsv;

@@ -111,7 +111,11 @@ namespace RingManagerGUI
 						continue;
 					object value = property.GetValue(obj, null);
 					if (value != null && (IsValue(type) || type == typeof(ArrayList) || (type.IsArray && IsValue(type.GetElementType()))))
-						Append(element, property.Name).InnerText = ToText(value);
+					{
+						XmlElement child = Append(element, property.Name);
+						if (ToText(value).Length > 0)
+							child.InnerText = ToText(value);
+					}
 				}
 			return element;
 		}
