@@ -2373,6 +2373,10 @@ namespace RingManagerCore
             }
             // gets IMEI code
             settingsOut.IMEIcode = nvc.Get("IMEI");
+            // gets the residual credit, which the device holds once it has been asked for it
+            decimal credit;
+            if (decimal.TryParse(nvc.Get("CREDIT"), NumberStyles.Number, CultureInfo.InvariantCulture, out credit))
+                settingsOut.ResidualCredit = credit;
             // gets authorized numbers
             string authNumbers = nvc.Get("PROGRAMMING_NUMBERS");
             if (authNumbers == "###")

@@ -16,7 +16,7 @@ namespace DeviceStandIn
 		static readonly Regex Band = new Regex(@"^\d\d:\d\d-\d\d:\d\d$"), Date = new Regex(@"^\d\d[/.-]\d\d[/.-]\d\d$"),
 			Expiry = new Regex(@"^\d\d/\d\d/\d\d(,\d\d[:/.]\d\d)?$");
 
-		readonly string version, puk, imei = "350000000000001", network = "STAND-IN";
+		readonly string version, puk, credit, imei = "350000000000001", network = "STAND-IN";
 		readonly int rssi;
 		readonly Action<string> send;
 		string pin;
@@ -26,9 +26,10 @@ namespace DeviceStandIn
 		readonly List<string[]> users = new List<string[]>(), groups = new List<string[]>(), settings = new List<string[]>();
 		readonly SortedDictionary<string, List<string>> logs = new SortedDictionary<string, List<string>>();
 
-		public Device(string version, string pin, string puk, int rssi, Action<string> send)
+		public Device(string version, string pin, string puk, string credit, int rssi, Action<string> send)
 		{
 			this.version = version;
+			this.credit = credit;
 			this.pin = pin;
 			this.puk = puk;
 			this.rssi = rssi;
@@ -123,6 +124,9 @@ namespace DeviceStandIn
 				case "GETTIME":
 					return Now().ToString("yy/MM/dd,HH:mm:ss", CultureInfo.InvariantCulture) + "\r\n";
 				case "CREDIT":
+					// The operator's answer is kept with the settings, where the controller reads it
+					if (Find(settings, "CREDIT") == null)
+						settings.Add(new[] { "CREDIT", credit });
 					return Ok;
 				case "SPACE":
 					return (Capacity - users.Count - deletedUsers) + "\r\n";

@@ -35,12 +35,12 @@ namespace DeviceStandIn
 		static int Main(string[] args)
 		{
 			var opt = new Dictionary<string, string> { { "--port", "/dev/ttyUSB0" }, { "--version", "4.1.6" },
-				{ "--pin", "00000" }, { "--puk", "12345678" }, { "--rssi", "17" } };
+				{ "--pin", "00000" }, { "--puk", "12345678" }, { "--credit", "10.00" }, { "--rssi", "17" } };
 			for (int i = 0; i < args.Length; i += 2)
 			{
 				if (!opt.ContainsKey(args[i]) || i + 1 >= args.Length)
 				{
-					Console.Error.WriteLine("usage: mono DeviceStandIn.exe [--port /dev/ttyUSB0] [--version 4.1.6] [--pin 00000] [--puk 12345678] [--rssi 17]");
+					Console.Error.WriteLine("usage: mono DeviceStandIn.exe [--port /dev/ttyUSB0] [--version 4.1.6] [--pin 00000] [--puk 12345678] [--credit 10.00] [--rssi 17]");
 					return 2;
 				}
 				opt[args[i]] = args[i + 1];
@@ -65,7 +65,7 @@ namespace DeviceStandIn
 				return Fail("cannot link " + link + " (errno " + Marshal.GetLastWin32Error() + ")");
 			Console.CancelKeyPress += (s, e) => { unlink(link); Environment.Exit(0); };
 
-			var device = new Device(opt["--version"], opt["--pin"], opt["--puk"], int.Parse(opt["--rssi"]), Send);
+			var device = new Device(opt["--version"], opt["--pin"], opt["--puk"], opt["--credit"], int.Parse(opt["--rssi"]), Send);
 			Console.WriteLine("Device stand-in (firmware {0}, PIN {1}, PUK {2}) on {3} -> {4}. Type a phone number to simulate a call.",
 				opt["--version"], opt["--pin"], opt["--puk"], link, slaveName);
 			var stdin = new Thread(() =>

@@ -4,6 +4,7 @@ using System.Collections.Specialized;
 using System.Globalization;
 using System.IO;
 using System.Linq;
+using System.Reflection;
 using System.Threading;
 using System.Windows.Forms;
 using RingManagerCore;
@@ -304,16 +305,18 @@ namespace RingManager.Tests
         }
 
         [Fact]
-        public void TheCreditAnswerReachesTheMonitor()
+        public void TheCreditButtonAsksTheDeviceAndTheCreditComesBackWithItsSettings()
         {
-            string monitor = "";
-            OnDataReceived shown = (s, data) => monitor += data;
-            modem.DataReceived += shown;
-            modem.CheckCredit();
-            Settle();
-            modem.GetUserCount();
-            modem.DataReceived -= shown;
-            Assert.Equal("OK\r\n", monitor);
+            using (RingManagerGUI.RingManager_MainForm form = new RingManagerGUI.RingManager_MainForm(""))
+            {
+                typeof(RingManagerGUI.RingManager_MainForm).GetField("modemController", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(form, modem);
+                typeof(RingManagerGUI.RingManager_MainForm).GetField("bConnModemState", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(form, true);
+                Assert.Equal(0m, modem.ReadSettings().ResidualCredit);
+                typeof(RingManagerGUI.RingManager_MainForm).GetMethod("btnUpdateCredit_Click", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(form, new object[] { null, EventArgs.Empty });
+                Settle();
+                modem.GetUserCount();
+                Assert.Equal(10.00m, modem.ReadSettings().ResidualCredit);
+            }
         }
 
         [Fact]
