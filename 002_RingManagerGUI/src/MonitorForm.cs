@@ -555,6 +555,7 @@ namespace RingManagerGUI
             resources.ApplyResources(this.commands, "commands");
             this.commands.Name = "commands";
             this.commands.KeyDown += new System.Windows.Forms.KeyEventHandler(this.tB_command_KeyDown);
+            this.commands.TextChanged += new System.EventHandler(this.tB_command_TextChanged);
             // 
             // btn_command
             // 
