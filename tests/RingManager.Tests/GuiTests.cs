@@ -28,6 +28,19 @@ namespace RingManager.Tests
             }
         }
 
+        [Fact]
+        public void LanguageMenuSwitchesTheMainFormsTexts()
+        {
+            using (RingManager_MainForm form = new RingManager_MainForm(""))
+            {
+                TabPage phonebook = Field<TabPage>(form, "tP_address_book");
+                Field<ToolStripMenuItem>(form, "englishToolStripMenuItem").PerformClick();
+                Assert.Equal("Phonebook", phonebook.Text);
+                Field<ToolStripMenuItem>(form, "italianoToolStripMenuItem").PerformClick();
+                Assert.Equal("Rubrica", phonebook.Text);
+            }
+        }
+
         static string ProductLabelText()
         {
             Type label = typeof(RingManager_MainForm).Assembly.GetType("RingManagerGUI.ProductLabel");
