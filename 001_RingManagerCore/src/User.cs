@@ -135,7 +135,7 @@ namespace RingManagerCore
 		public bool IsEquivalent(User usr)
 		{
 			return strGroup.ToLower() == usr.strGroup.ToLower()
-				&& dtExpirationDate == usr.dtExpirationDate
+				&& dtExpirationDate.Date == usr.dtExpirationDate.Date
 				&& bEnabled == usr.bEnabled;
 		}
 

@@ -152,6 +152,21 @@ namespace RingManager.Tests
         }
 
         [Fact]
+        public void WhatTheDeviceCannotHoldDoesNotMakeADifference()
+        {
+            // the device keeps a user's expiry day without its time, and "-" for an empty setting
+            PhoneBook local = Book();
+            AddUser(local, "+1", "default", UserState.Unmodified);
+            PhoneBook device = Book();
+            device.AddUser(new User("+1", "default", PhoneBook.MaxExpirationDate.Date, true));
+            Assert.Equal(Action.NoAction, ActionOf(RowsByPhone(new Synchronization().ComparePhoneBooks(local, device, Mode.SynchObjects).GetUserTable())["+1"]));
+            ModemSettings deviceSettings = new ModemSettings();
+            deviceSettings.GprsData.Username = "-";
+            CompareSettingsResult settings = new Synchronization().CompareSettings(new ModemSettings(), deviceSettings, Mode.SynchObjects);
+            Assert.Equal(Action.NoAction, settings.SelectedActions[7]);
+        }
+
+        [Fact]
         public void MergeTakesTheSideThatChanged()
         {
             CompareResult res = EveryCase(Mode.SynchObjects);

@@ -141,7 +141,7 @@ namespace RingManagerCore.Synchronization
 			modemSettings = modem;
 			for (int i = 0; i < equal.Length; i++)
 				equal[i] = i == 5 ? local.AnonimousAccessGroup.IsEquivalent(modem.AnonimousAccessGroup)
-					: SettingText(local, i) == SettingText(modem, i);
+					: Unset(SettingText(local, i)) == Unset(SettingText(modem, i));
 			EstablishSettingsAction(mode);
 		}
 
@@ -186,6 +186,9 @@ namespace RingManagerCore.Synchronization
 					CompareRules.GetImage(selectedActions[i], true, true, equal[i]), SettingText(modemSettings, i));
 			return table;
 		}
+
+		// the device holds "-" for an empty value
+		static string Unset(string value) { return value == "-" ? "" : value; }
 
 		static string SettingText(ModemSettings s, int index)
 		{
