@@ -448,7 +448,7 @@ namespace RingManagerGUI
 		{
 			strRingFileName = strFileNameRing;
 			
-			// The path must contain a backslash; with none, Substring(-1) throws before any state
+			// The path must contain a directory separator; with none, Substring(-1) throws before any state
 			// is reset, and callers catch that as a failed open.
 			int indexToSlash = strRingFileName.LastIndexOf(System.IO.Path.DirectorySeparatorChar);
 			string slashSubString = strRingFileName.Substring(indexToSlash);
