@@ -113,8 +113,9 @@ namespace RingManagerGUI
 					if (value != null && (IsValue(type) || type == typeof(ArrayList) || (type.IsArray && IsValue(type.GetElementType()))))
 					{
 						XmlElement child = Append(element, property.Name);
-						if (ToText(value).Length > 0)
-							child.InnerText = ToText(value);
+						string text = ToText(value);
+						if (text.Length > 0)
+							child.InnerText = text;
 					}
 				}
 			return element;
