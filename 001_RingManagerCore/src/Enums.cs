@@ -32,7 +32,6 @@ namespace RingManagerCore
 		NotPresent,
 		SPEEDCALL,
 		WAP,
-		RECYCLE,
 		BYPASS,
 		scheduled_active,
 		scheduled_deactive,

@@ -472,11 +472,12 @@ namespace RingManagerCore
                 // Users moved to the default group change state as follows. Unmodified or Modified
                 // users become Modified. New users stay New. Users cancelled from Modified or
                 // Unmodified become CancelledFromModified, because their group on the device has
-                // changed. CancelledFromNew is left as it is.
+                // changed. CancelledFromNew and CancelledPermanently are left as they are.
                 if(u.UserState!=UserState.New   
                    && u.UserState!=UserState.CancelledFromNew   
                    && u.UserState!=UserState.CancelledFromModified   
-                   && u.UserState!=UserState.CancelledFromUnmodified )
+                   && u.UserState!=UserState.CancelledFromUnmodified
+                   && u.UserState!=UserState.CancelledPermanently )
                   u.UserState = UserState.Modified;
                 else if(u.UserState==UserState.CancelledFromModified   
                         || u.UserState==UserState.CancelledFromUnmodified)
@@ -1190,8 +1191,8 @@ namespace RingManagerCore
                 bActive = false;
             }
                         
-      // Notes keep the raw text of column 6. Any text after a later separator is dropped.
-      notes = sLinex[6];
+      // Notes are trimmed as the other columns are. Any text after a later separator is dropped.
+      notes = sLinex[6].Trim();
 
       if (!isGroupPresent(strGroupName))
       {
@@ -1322,8 +1323,12 @@ namespace RingManagerCore
       // The groups section comes before the users section, and ImportFromCSV relies on finding the
       // user header.
       sb.Append(RingDllRes.pbExportHeader.Replace("\\n", "\n"));      
+      // Removed groups and users are left out, as the program's lists leave them out.
       foreach (Group grp in groupList)
       {
+        if (grp.GroupState == GroupState.CancelledFromNew || grp.GroupState == GroupState.CancelledFromModified
+            || grp.GroupState == GroupState.CancelledFromUnmodified || grp.GroupState == GroupState.CancelledPermanently)
+          continue;
         sb.Append(grp.ToString());
         sb.Append("\n");        
       }
@@ -1331,6 +1336,9 @@ namespace RingManagerCore
       sb.Append(RingDllRes.pbUsrEntryHeader.Replace("\\n", "\n"));      
       foreach (User usr in userList)
       {
+        if (usr.UserState == UserState.CancelledFromNew || usr.UserState == UserState.CancelledFromModified
+            || usr.UserState == UserState.CancelledFromUnmodified || usr.UserState == UserState.CancelledPermanently)
+          continue;
         sb.Append(usr.ToString());
         sb.Append("\n");        
       }

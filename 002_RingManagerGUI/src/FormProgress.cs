@@ -8,7 +8,8 @@ namespace RingManagerGUI
 {
 	/// <summary>
 	/// Modal progress window for modem operations. The text, step, maximum and close calls marshal
-	/// to the UI thread, so a worker thread may call them.
+	/// to the UI thread, so a worker thread may call them. A window that is closed, or not yet
+	/// shown, has no handle and is set directly, as .NET does.
 	/// </summary>
 	public class FormProgress : System.Windows.Forms.Form
 	{
@@ -101,7 +102,7 @@ namespace RingManagerGUI
 		/// </summary>
 		void UpdateText(String text)
 		{
-			if (this.lbl_currentAction.InvokeRequired)
+			if (this.lbl_currentAction.InvokeRequired && this.IsHandleCreated)
 			{
 				UpdateTextCallback call = new UpdateTextCallback(this.UpdateText);
 				this.Invoke(call, new object[] { text });
@@ -123,7 +124,7 @@ namespace RingManagerGUI
 		delegate void performCallback();
 		void performStep()
 		{
-			if (this.progressBar.InvokeRequired)
+			if (this.progressBar.InvokeRequired && this.progressBar.IsHandleCreated)
 			{
 				performCallback call = new performCallback(this.performStep);
 				this.Invoke(call);
@@ -168,7 +169,7 @@ namespace RingManagerGUI
 		/// </summary>
 		void setProgressMax(int val)
 		{
-			if (this.progressBar.InvokeRequired)
+			if (this.progressBar.InvokeRequired && this.progressBar.IsHandleCreated)
 			{
 				setProgressMaxCallback call = new setProgressMaxCallback(this.setProgressMax);
 				this.progressBar.Invoke(call, new object[] { val });

@@ -213,6 +213,10 @@ namespace RingManagerGUI
                 else
                 {
                     tlPanelMonitor.Dock = DockStyle.None;
+                    // Mono gives back the bounds the panel had before docking without moving
+                    // its window, which then keeps the filled ones: moving it makes it follow.
+                    tlPanelMonitor.Left++;
+                    tlPanelMonitor.Left--;
                     tlPanelMonitor.Anchor =
                             (((AnchorStyles.Top | AnchorStyles.Bottom)
                             | AnchorStyles.Left)

@@ -102,16 +102,18 @@ namespace RingManagerGUI {
 			DialogResult dr = fPu.ShowDialog();
 			if(dr == DialogResult.OK) {
 				strPukCode = fPu.PUK;
+				PinForm.PukEventArgs args = new PinForm.PukEventArgs();
 				if(pukInserted != null) {
-					PinForm.PukEventArgs args = new PinForm.PukEventArgs();
 					args.PukCode = strPukCode;
 					pukInserted(this, args);
 					strNewPin = args.PinCode;
 				}
-				// OK is returned whenever a PUK was entered; the handler's Success flag is not
-				// read here, and NewPIN becomes its PinCode.
-				DialogResult = System.Windows.Forms.DialogResult.OK;
-				Hide();
+				// OK is returned only when the handler reset the PIN through the PUK; NewPIN is
+				// then its PinCode.
+				if(args.Success) {
+					DialogResult = System.Windows.Forms.DialogResult.OK;
+					Hide();
+				}
 			}
 			else {
 				strPukCode = "";

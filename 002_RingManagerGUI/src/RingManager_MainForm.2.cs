@@ -847,10 +847,7 @@ namespace RingManagerGUI
 		
 		void ExitToolStripMenuItemClick(object sender, EventArgs e)
 		{
-
-			(modemController as SerialModemController).CloseConnection(this.modemSettings.Pin);
-			
-			
+			// The window's close asks its questions and then closes the connection, if open.
 			Close();
 		}
 		
@@ -918,8 +915,8 @@ namespace RingManagerGUI
 			}
 			
 			// Closing the connection is best effort; errors are swallowed so they cannot block the
-			// form from closing.
-			if (bConnModemState == true)
+			// form from closing. A cancelled close keeps the connection.
+			if (bConnModemState == true && !e.Cancel)
 			{
 				try
 				{

@@ -134,6 +134,7 @@ namespace RingManagerGUI
 			lvAuthorizedPhone.Columns[0].Width=-2;
 			lvAuthorizedPhone.EndUpdate();
 			// GPRS panel
+			bGprsDataModified = false;
 			try
 			{
 				if(modemSettings.GprsData.Country != "")
@@ -222,6 +223,7 @@ namespace RingManagerGUI
 			tbAPN.ReadOnly = true;
 			tbUsername.ReadOnly = true;
 			tbPasseword.ReadOnly = true;
+			bGprsDataModified = false;
 			bRingFileModified = true;
 			if(strRelativeRingFileName != "")
 				this.Text = ProductLabel.managerSWName + " - " + ProductLabel.productName + " by " + ProductLabel.company + " - " + strRelativeRingFileName + "*";

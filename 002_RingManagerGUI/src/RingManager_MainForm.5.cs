@@ -646,7 +646,11 @@ namespace RingManagerGUI
 						for (int g = 0; g < groups; g++) 
 						{
 							Group grp = (Group) RItems[g].Items[0];
-							phoneBook.RemoveGroup(grp);
+							// The default group can never be removed, as in RemoveGroup().
+							if (grp.GroupName == PhoneBook.DefaultGroupName)
+								MessageBox.Show(RingManagerGUIRes.delDefaultGrpMsg, RingManagerGUIRes.warning, MessageBoxButtons.OK, MessageBoxIcon.Stop);
+							else
+								phoneBook.RemoveGroup(grp);
 						}
 						// Both lists are rebuilt, because removing a group also changes the group
 						// shown for its users.
@@ -763,12 +767,14 @@ namespace RingManagerGUI
 
 			foreach (Group group in phoneBook.GroupList) 
 			{
-				// The default group and groups in the SPEEDCALL, WAP, RECYCLE or BYPASS state are
-				// never offered as move targets.
+				// The default group, groups in the SPEEDCALL, WAP or BYPASS state and removed
+				// (recycle bin) groups are never offered as move targets.
 				if (group.GroupName.ToLower() != PhoneBook.DefaultGroupName.ToLower()) 
 				{
 					string groupName = group.GroupName;
-					if (group.GroupState != GroupState.SPEEDCALL && group.GroupState != GroupState.WAP && group.GroupState != GroupState.RECYCLE && group.GroupState != GroupState.BYPASS) 
+					if (group.GroupState != GroupState.SPEEDCALL && group.GroupState != GroupState.WAP && group.GroupState != GroupState.BYPASS
+					    && group.GroupState != GroupState.CancelledFromNew && group.GroupState != GroupState.CancelledFromModified
+					    && group.GroupState != GroupState.CancelledFromUnmodified && group.GroupState != GroupState.CancelledPermanently) 
 					{
 						ToolStripItem tempTool = Ring_contextMenuStrip.Items.Add(String.Format(RingManagerGUIRes.moveToGrp,groupName), RingManagerGUIRes.redo_16, new EventHandler(MoveToGroup_OnClick));
 						// The Tag keeps the exact group name, because the menu text is a formatted

@@ -105,7 +105,7 @@ namespace RingManagerGUI
             if (modemSettings.SMSanswer == true) strString = RingManagerGUIRes.devEnabledSMSreply;
             else strString = RingManagerGUIRes.devDisabledSMSreply;
             stringPrintList.AddLast(strString);
-            // Numero di telefono per log
+            // Numero di log memorizzati
             strString = String.Format(RingManagerGUIRes.devLogNbStr, modemSettings.LogNumber);
             stringPrintList.AddLast(strString);
             //  Empty line

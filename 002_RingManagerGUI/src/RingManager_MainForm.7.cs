@@ -173,7 +173,10 @@ namespace RingManagerGUI
 					bgWorkerSerial.DoWork += bgWorkerSerial_compactModem;
 					bgWorkerSerial.RunWorkerCompleted += bgWorkerSerial_Completed;
 					// The progress dialog is built before the worker starts so the modem events
-					// that call progress.PerformStep always find the current dialog.
+					// that call progress.PerformStep always find the current dialog. The dialog it
+					// replaces (the connect one, when called from the connect worker) is put back
+					// afterwards, so that worker's completion closes it.
+					FormProgress callerProgress = progress;
 					progress = new FormProgress(RingManagerGUIRes.compatting, 1, FormProgress.ProgressActionType.Compact, true);
 					// Cancelling a compaction disconnects the modem afterwards, so the cancel
 					// handler offered here is the disconnecting one.
@@ -183,6 +186,7 @@ namespace RingManagerGUI
 					// ShowDialog blocks this thread until the worker's completion handler closes
 					// the dialog, so actionCanceled is read only after the work has ended.
 					progress.ShowDialog();
+					progress = callerProgress;
 					if (actionCanceled)
 					{
 						disconnectModem();
@@ -699,6 +703,9 @@ namespace RingManagerGUI
 			DialogResult ds = formSummary.ShowDialog();
 			if (ds == DialogResult.Yes)
 			{
+				// The phonebook stage refreshes the user list, which compares the settings again
+				// from the mode; the settings written are the ones shown, inversions included.
+				CompareSettingsResult shownSettingRes = compareSettingRes;
 				// Aggiorna le rubriche sull'apparecchio se selezionate
 			    if(cb_ImportPhoneBook.Checked)
 			    {
@@ -738,6 +745,7 @@ namespace RingManagerGUI
 			    {
 					if(gB_SettingsOptions.Enabled)
 					{
+						compareSettingRes = shownSettingRes;
 						// v 1.2.1
 						bgWorkerSerial = new System.ComponentModel.BackgroundWorker();
 						bgWorkerSerial.DoWork += bgWorkerSerial_SaveSettings;

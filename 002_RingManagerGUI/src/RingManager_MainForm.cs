@@ -553,7 +553,9 @@ namespace RingManagerGUI
             // Language Default Load
             selectLanguage(ringSettings.SelectedLanguage);
             Text = ProductLabel.managerSWName + " - " + ProductLabel.productName
-                + " by " + ProductLabel.company;
+                + " by " + ProductLabel.company + (strRelativeRingFileName != "" ? " - " + strRelativeRingFileName : "");
+            // The language's country list replaced the one the project's GPRS country was shown in.
+            InitModemSettings();
 
             PopulateGroupListControl();
             PopulateUserListControl();

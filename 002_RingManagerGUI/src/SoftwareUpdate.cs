@@ -22,7 +22,16 @@ namespace RingManagerGUI
 
         private void linkDownload_LinkClicked(object sender, LinkLabelLinkClickedEventArgs e)
         {
-            Process.Start(softwareVersion.DownloadUrl);
+            // As with the update check itself, a failure (no program to open the address) is
+            // only logged and the program goes on.
+            try
+            {
+                Process.Start(softwareVersion.DownloadUrl);
+            }
+            catch (Exception ex)
+            {
+                Debug.WriteLine(ex);
+            }
         }
     }
 }
