@@ -586,9 +586,11 @@ namespace RingManagerCore
                 }
                 while (!rd.Contains(SerialCommand.feedback_rebootCompleted));
                 // The wait gives the device time to come back up before the PIN is sent again.
-                // After a reboot the connection must be reopened.
+                // After a reboot the connection must be reopened, unless the program has closed
+                // it meanwhile (it drops the link once the user has read that the device restarts).
                 Thread.Sleep(10000);
-                OpenConnection(PIN);
+                if (serialPort.IsOpen)
+                    OpenConnection(PIN);
                 if (ModemActionCompleted != null)
                     ModemActionStep(this, new ModemControllerEventArgs(RingDllRes.rebootCompleted, 3));
             }

@@ -1,5 +1,8 @@
 using System;
+using System.IO;
+using System.Linq;
 using System.Reflection;
+using System.Threading.Tasks;
 using System.Windows.Forms;
 using RingManagerCore;
 using RingManagerGUI;
@@ -12,6 +15,11 @@ namespace RingManager.Tests
         internal static T Field<T>(object form, string name)
         {
             return (T)form.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form);
+        }
+
+        internal static void Call(object form, string method, params object[] args)
+        {
+            form.GetType().GetMethod(method, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(form, args);
         }
 
         [Fact]
@@ -65,6 +73,74 @@ namespace RingManager.Tests
                 Assert.Empty(users.Items);
             }
             Assert.Equal(UserState.New, pb.getUserByPhone("+391").UserState);
+        }
+
+        [Fact]
+        public void ExitWithNoDeviceConnectedClosesTheWindow()
+        {
+            using (RingManager_MainForm form = new RingManager_MainForm(""))
+            {
+                form.Show();
+                Field<ToolStripMenuItem>(form, "exitToolStripMenuItem").PerformClick();
+                Assert.False(form.Visible);
+            }
+        }
+
+        [Fact]
+        public void AProjectOpenedAtStartNamesTheTitleAndAConfirmedGprsEditLeavesNothingToAsk()
+        {
+            string file = Path.Combine(Path.GetTempPath(), "start-project.ring");
+            new XML_modem_interface().Export(new PhoneBook(), new ModemSettings(), file);
+            using (RingManager_MainForm form = new RingManager_MainForm(file))
+            {
+                Assert.EndsWith(" - start-project.ring", form.Text);
+                Call(form, "btnModifyGPRS_Click", null, EventArgs.Empty);   // modify, then confirm
+                Call(form, "btnModifyGPRS_Click", null, EventArgs.Empty);
+                Assert.False(Field<bool>(form, "bGprsDataModified"));   // no save question on leaving the tab
+            }
+            File.Delete(file);
+        }
+
+        [Fact]
+        public void MoveToGroupOffersLiveGroupsOnly()
+        {
+            using (RingManager_MainForm form = new RingManager_MainForm(""))
+            {
+                PhoneBook pb = Field<PhoneBook>(form, "phoneBook");
+                pb.AddGroup(new Group("live"));
+                pb.AddGroup(new Group("removed"));
+                pb.RemoveGroup(pb.getGroup("removed"));
+                Call(form, "PopulateUserContextMenu");
+                string[] targets = Field<ContextMenuStrip>(form, "Ring_contextMenuStrip").Items.Cast<ToolStripItem>().Select(i => i.Tag as string).ToArray();
+                Assert.Contains("live", targets);
+                Assert.DoesNotContain("removed", targets);
+            }
+        }
+
+        [Fact]
+        public void AClosedProgressWindowTakesTheControllersStepsFromAWorker()
+        {
+            // The reboot's steps reach the last progress window, closed by then.
+            using (FormProgress progress = new FormProgress("", 1, FormProgress.ProgressActionType.ModemToPc, false))
+            {
+                progress.Shown += (s, e) => progress.ActionCompleted();
+                progress.ShowDialog();
+                Task.Run(() => { progress.MaxSteps = 3; progress.PerformStep("step"); }).Wait();
+                Assert.Equal(1, progress.ActualStep);
+            }
+        }
+
+        [Fact]
+        public void TheDiagnosticsViewShowsItsControlsAfterTheMonitorOnlyView()
+        {
+            using (MonitorForm monitor = new MonitorForm())
+            {
+                monitor.ShowMonitor(true, "4.1.6");
+                Application.DoEvents();
+                monitor.ShowMonitor(false, "4.1.6");
+                Application.DoEvents();
+                Assert.True(Field<TableLayoutPanel>(monitor, "tlPanelMonitor").Right <= Field<GroupBox>(monitor, "gb_compact").Left);
+            }
         }
     }
 }

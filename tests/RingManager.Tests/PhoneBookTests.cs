@@ -72,11 +72,15 @@ namespace RingManager.Tests
             User user = NewUser("+39123", "staff");
             pb.AddUser(user);
             user.UserState = UserState.Unmodified;
+            User retired = NewUser("+39777", "staff");
+            pb.AddUser(retired);
+            pb.ModifyUserPhone("+39777", "+39778");
 
             pb.RemoveGroup(staff);
             Assert.Equal(GroupState.CancelledFromNew, staff.GroupState);
             Assert.Equal(PhoneBook.DefaultGroupName, user.Group);
             Assert.Equal(UserState.Modified, user.UserState);
+            Assert.Equal(UserState.CancelledPermanently, retired.UserState);
             pb.RestoreGroup(staff);
             Assert.Equal(GroupState.New, staff.GroupState);
 
@@ -92,17 +96,24 @@ namespace RingManager.Tests
             DateTime expiry = new DateTime(2030, 5, 6, 7, 8, 9);
             pb.AddUser(new User("+39123", "staff", "Anna", "Rossi", "gate", UserState.New, expiry, false));
             pb.AddUser(NewUser("+39456", "default"));
+            pb.AddGroup(new Group("gone"));
+            pb.RemoveGroup(pb.getGroup("gone"));
+            pb.AddUser(NewUser("+39789", "default"));
+            pb.RemoveUser(pb.getUserByPhone("+39789"));
             string file = Path.GetTempFileName();
             Assert.True(pb.SaveToCsvFile(file));
 
             PhoneBook imported = new PhoneBook();
             imported.ImportFromCSV(file);
+            string text = File.ReadAllText(file);
             File.Delete(file);
 
+            // Removed groups and users are not exported; the notes come back as they were.
+            Assert.DoesNotContain("gone", text);
             Assert.True(imported.isGroupPresent("staff"));
             Assert.Equal(2, imported.UserCount);
             User user = imported.getUserByPhone("+39123");
-            Assert.Equal(new[] { "Anna", "Rossi", "staff", "gate" }, new[] { user.Name, user.Surname, user.Group, user.Notes.Trim() });
+            Assert.Equal(new[] { "Anna", "Rossi", "staff", "gate" }, new[] { user.Name, user.Surname, user.Group, user.Notes });
             Assert.Equal(expiry, user.ExpirationDate);
             Assert.False(user.Enabled);
             Assert.True(imported.getUserByPhone("+39456").Enabled);

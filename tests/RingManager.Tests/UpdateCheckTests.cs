@@ -40,6 +40,8 @@ namespace RingManager.Tests
                 Assert.Equal("1.4.0", held.Version);
                 Assert.True(held.CriticalUpdate);
                 Assert.Equal("http://127.0.0.1/RingManager_setup.exe", held.DownloadUrl);
+                using (SoftwareUpdate window = new SoftwareUpdate(held))   // its link, with no program here to open it
+                    typeof(SoftwareUpdate).GetMethod("linkDownload_LinkClicked", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(window, new object[] { null, null });
 
                 using (RingManager_MainForm form = new RingManager_MainForm(""))
                 {
