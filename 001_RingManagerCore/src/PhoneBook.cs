@@ -1326,8 +1326,7 @@ namespace RingManagerCore
       // Removed groups and users are left out, as the program's lists leave them out.
       foreach (Group grp in groupList)
       {
-        if (grp.GroupState == GroupState.CancelledFromNew || grp.GroupState == GroupState.CancelledFromModified
-            || grp.GroupState == GroupState.CancelledFromUnmodified || grp.GroupState == GroupState.CancelledPermanently)
+        if (Synchronization.CompareRules.IsRemoved(grp.GroupState))
           continue;
         sb.Append(grp.ToString());
         sb.Append("\n");        
@@ -1336,8 +1335,7 @@ namespace RingManagerCore
       sb.Append(RingDllRes.pbUsrEntryHeader.Replace("\\n", "\n"));      
       foreach (User usr in userList)
       {
-        if (usr.UserState == UserState.CancelledFromNew || usr.UserState == UserState.CancelledFromModified
-            || usr.UserState == UserState.CancelledFromUnmodified || usr.UserState == UserState.CancelledPermanently)
+        if (Synchronization.CompareRules.IsRemoved(usr.UserState))
           continue;
         sb.Append(usr.ToString());
         sb.Append("\n");        

@@ -312,7 +312,7 @@ namespace RingManager.Tests
                 typeof(RingManagerGUI.RingManager_MainForm).GetField("modemController", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(form, modem);
                 typeof(RingManagerGUI.RingManager_MainForm).GetField("bConnModemState", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(form, true);
                 Assert.Equal(0m, modem.ReadSettings().ResidualCredit);
-                typeof(RingManagerGUI.RingManager_MainForm).GetMethod("btnUpdateCredit_Click", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(form, new object[] { null, EventArgs.Empty });
+                GuiTests.Call(form, "btnUpdateCredit_Click", null, EventArgs.Empty);
                 Settle();
                 modem.GetUserCount();
                 Assert.Equal(10.00m, modem.ReadSettings().ResidualCredit);

@@ -33,7 +33,7 @@ namespace RingManager.Tests
                 // Mono's printer Graphics places text at 100/72 of its place (shapes are right), so a
                 // 4-inch bottom margin, as Page Setup can set, keeps every line on the sheet.
                 document.DefaultPageSettings.Margins = new Margins(100, 100, 100, 400);
-                typeof(RingManager_MainForm).GetMethod("CreateListString", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(form, null);
+                GuiTests.Call(form, "CreateListString");
                 document.Print();
             }
             string pdf = null, text = null;

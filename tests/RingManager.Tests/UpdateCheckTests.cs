@@ -41,7 +41,7 @@ namespace RingManager.Tests
                 Assert.True(held.CriticalUpdate);
                 Assert.Equal("http://127.0.0.1/RingManager_setup.exe", held.DownloadUrl);
                 using (SoftwareUpdate window = new SoftwareUpdate(held))   // its link, with no program here to open it
-                    typeof(SoftwareUpdate).GetMethod("linkDownload_LinkClicked", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(window, new object[] { null, null });
+                    GuiTests.Call(window, "linkDownload_LinkClicked", null, null);
 
                 using (RingManager_MainForm form = new RingManager_MainForm(""))
                 {
