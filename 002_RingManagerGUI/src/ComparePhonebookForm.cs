@@ -62,7 +62,7 @@ namespace RingManagerGUI
         /// </summary>
         private void DG_SynchUsersRowPrePaint(object sender, DataGridViewRowPrePaintEventArgs e)
         {
-            if ((bool) (dG_SynchUsers.DataSource as DataTable).Rows[e.RowIndex][3])
+            if ((bool) ((DataRowView) dG_SynchUsers.Rows[e.RowIndex].DataBoundItem)[3])
             {
                 dG_SynchUsers.Rows[e.RowIndex].DefaultCellStyle.ForeColor = Color.Red;
             }
@@ -78,7 +78,7 @@ namespace RingManagerGUI
         /// </summary>
         private void DGV_SynchGroupsRowPrePaint(object sender, DataGridViewRowPrePaintEventArgs e)
         {
-            if ((bool) (dGV_SynchGroups.DataSource as DataTable).Rows[e.RowIndex][3])
+            if ((bool) ((DataRowView) dGV_SynchGroups.Rows[e.RowIndex].DataBoundItem)[3])
             {
                 dGV_SynchGroups.Rows[e.RowIndex].DefaultCellStyle.ForeColor = Color.Red;
             }

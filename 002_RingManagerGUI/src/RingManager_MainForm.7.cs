@@ -422,7 +422,7 @@ namespace RingManagerGUI
 		void DG_SynchUsersRowPrePaint(object sender, DataGridViewRowPrePaintEventArgs e)
 		{
 			// Column 3 of the comparison table is the boolean that turns the row red.
-			if((bool)((DataTable)dG_SynchUsers.DataSource).Rows[e.RowIndex][3])	// row selected
+			if((bool)((DataRowView)dG_SynchUsers.Rows[e.RowIndex].DataBoundItem)[3])	// row selected
 				dG_SynchUsers.Rows[e.RowIndex].DefaultCellStyle.ForeColor = Color.Red;
 			else
 				dG_SynchUsers.Rows[e.RowIndex].DefaultCellStyle.ForeColor = Color.Black;
@@ -430,7 +430,7 @@ namespace RingManagerGUI
 		
 		void DGV_SynchGroupsRowPrePaint(object sender, DataGridViewRowPrePaintEventArgs e)
 		{
-			if((bool)((DataTable)dGV_SynchGroups.DataSource).Rows[e.RowIndex][3])	// row selected
+			if((bool)((DataRowView)dGV_SynchGroups.Rows[e.RowIndex].DataBoundItem)[3])	// row selected
 				dGV_SynchGroups.Rows[e.RowIndex].DefaultCellStyle.ForeColor = Color.Red;
 			else
 				dGV_SynchGroups.Rows[e.RowIndex].DefaultCellStyle.ForeColor = Color.Black;

@@ -1,10 +1,14 @@
 using System;
+using System.ComponentModel;
+using System.Data;
+using System.Drawing;
 using System.IO;
 using System.Linq;
 using System.Reflection;
 using System.Threading.Tasks;
 using System.Windows.Forms;
 using RingManagerCore;
+using RingManagerCore.Synchronization;
 using RingManagerGUI;
 using Xunit;
 
@@ -127,6 +131,27 @@ namespace RingManager.Tests
                 progress.ShowDialog();
                 Task.Run(() => { progress.MaxSteps = 3; progress.PerformStep("step"); }).Wait();
                 Assert.Equal(1, progress.ActualStep);
+            }
+        }
+
+        [Fact]
+        public void AfterASortTheCompareGridPaintsTheConflictingRowsRed()
+        {
+            PhoneBook local = new PhoneBook();
+            local.AddUser(new User("+2", "default", "Anna", "Rossi", "", UserState.Unmodified, PhoneBook.MaxExpirationDate, true));
+            PhoneBook file = new PhoneBook();
+            file.AddUser(new User("+2", "default", "Bea", "Rossi", "", UserState.New, PhoneBook.MaxExpirationDate, true));
+            file.AddUser(new User("+3", "default", PhoneBook.MaxExpirationDate, true));
+            string newGroups = "";
+            CompareResult res = new RingManagerCore.Synchronization.Synchronization().ComparePhoneBooksFromFile(local, file, Mode.MODE_ADD, ref newGroups);
+            using (ComparePhonebookForm form = new ComparePhonebookForm(res) { UserTable = res.GetUserTableFile() })
+            {
+                form.Show();
+                DataGridView grid = Field<DataGridView>(form, "dG_SynchUsers");
+                grid.Sort(grid.Columns["local"], ListSortDirection.Ascending);
+                grid.Refresh();
+                Assert.Equal(new[] { Color.Black, Color.Red }, grid.Rows.Cast<DataGridViewRow>().Select(r => r.DefaultCellStyle.ForeColor));
+                Assert.True((bool)((DataRowView)grid.Rows[1].DataBoundItem)[3]);
             }
         }
 
