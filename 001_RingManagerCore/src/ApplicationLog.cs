@@ -33,6 +33,7 @@ namespace RingManagerCore
 			username = usernameIn;
 			type = typeIn;
 			description = descriptionIn;
+			uniqueID = System.Guid.NewGuid();
 		}
 
 		/// <summary>
@@ -45,6 +46,7 @@ namespace RingManagerCore
 			username = "";
 			type = typeIn;
 			description = descriptionIn;
+			uniqueID = System.Guid.NewGuid();
 		}
 
 		/// <summary>

@@ -588,8 +588,7 @@ namespace RingManagerCore
 					// time list.
 					if(j<3)
 						strTimeRange+="; ";
-					else
-						j++;
+					j++;
 				}
 				else
 				{
@@ -873,9 +872,9 @@ namespace RingManagerCore
 				strMonths+= RingDllRes.November + ", "; 
 			if(enMonths[11])
 				strMonths+= RingDllRes.December + ", ";
-			// Drops the trailing ", ". If no month is enabled the string is empty and Substring
-			// throws ArgumentOutOfRangeException.
-			strMonths = strMonths.Substring(0, strMonths.Length-2);
+			// Drops the trailing ", ". If no month is enabled the string stays empty.
+			if(strMonths.Length > 0)
+				strMonths = strMonths.Substring(0, strMonths.Length-2);
 			strBuild.Append(strMonths);
 
 			strBuild.Append("\n"+RingDllRes.hourRanges);
@@ -1009,8 +1008,9 @@ namespace RingManagerCore
 			if(enMonths[11])
 				strMonths+= RingDllRes.December + ", ";
 			
-			// Same trailing-separator trim as ToLongString; it throws when no month is enabled.
-			strMonths = strMonths.Substring(0, strMonths.Length-2);
+			// Same trailing-separator trim as ToLongString.
+			if(strMonths.Length > 0)
+				strMonths = strMonths.Substring(0, strMonths.Length-2);
 			strGroup += strMonths + " <br/>";
 			ScheduledTimeRanges[] schedRanges = TimeRanges;
 			int i=1;

@@ -304,10 +304,9 @@ namespace RingManagerCore {
 		}
 
 		public ModemSettings(ModemSettings modemSettings){
-			// The command duration and connection PIN arrays are shared with the source, not
-			// copied, so writing an element through one instance also changes the other. The
-			// lists, group and GPRS data are copied.
-			this.iCommandDuration = modemSettings.iCommandDuration;
+			// The command duration and connection PIN arrays, the lists, group and GPRS data are
+			// copied, so the copy can be changed without changing the source.
+			this.iCommandDuration = (int[])modemSettings.iCommandDuration.Clone();
 			authorizedSmsPhoneNumber = new ArrayList(modemSettings.AuthorizedSmsPhoneNumber);
 			authorizedSmsPhoneOwner = new ArrayList(modemSettings.AuthorizedSmsPhoneOwner);
 			dtInstallationDate = modemSettings.InstallationDate;
@@ -339,7 +338,7 @@ namespace RingManagerCore {
 			strInstallationCity = modemSettings.InstallationCity;
 			devUniqueID = modemSettings.DeviceUniqueID;
 			strWebPin = modemSettings.WebPIN;
-			iConnPinArray = modemSettings.iConnPinArray;
+			iConnPinArray = (int[])modemSettings.iConnPinArray.Clone();
 
 			bGprsEnabled = modemSettings.GprsEnabled;
 			bWebLog = modemSettings.WebLog;
@@ -364,6 +363,8 @@ namespace RingManagerCore {
             isReady = modemSettings.IsReady;
             isWebConfigured = modemSettings.isWebConfigured;
 			lastAliveNotificationDate = modemSettings.lastAliveNotificationDate;
+			modemAliveState = modemSettings.ModemAliveState;
+			strAnonimousGrpString = modemSettings.AnonimousGroupString;
 
 			this.serialPort = modemSettings.serialPort;
 		}

@@ -606,9 +606,10 @@ namespace RingManagerCore
           {
             if (user.Group.ToLower() == strOldGroupName.ToLower())
             {
-              // Moved users keep their current state even though their group on the device
-              // changes.
+              // Their group on the device changes, so unmodified users become Modified.
               user.Group = strNewGroupName;
+              if (user.UserState == UserState.Unmodified)
+                user.UserState = UserState.Modified;
             }
           }
 
@@ -742,6 +743,7 @@ namespace RingManagerCore
           case GroupState.CancelledFromNew:
           case GroupState.CancelledFromModified:
           case GroupState.CancelledFromUnmodified:
+          case GroupState.CancelledPermanently:
           if (tmpGrp == null)
           {
             listGroupsCancelled.AddLast(grp);
@@ -772,9 +774,6 @@ namespace RingManagerCore
           break;
 
           default:
-          // CancelledPermanently groups, such as the old group after RenameGroup, land here and
-          // make the merge throw. The user loop below does the same for permanently cancelled
-          // users.
           throw new NotImplementedException("The case " + grp.GroupState + " is not handled by MergePhoneBook");
         }
       }
@@ -843,6 +842,7 @@ namespace RingManagerCore
           case UserState.CancelledFromNew:
           case UserState.CancelledFromModified:
           case UserState.CancelledFromUnmodified:
+          case UserState.CancelledPermanently:
           if (tmpUsr == null)
           {
             listUsersCancelled.AddLast(usr);
@@ -895,7 +895,7 @@ namespace RingManagerCore
       LinkedList<Group> listGroupsCancelled = new LinkedList<Group>();
 
       // Used once an upload has been applied. New and Modified become Unmodified, and cancelled
-      // entries are removed. A CancelledPermanently entry throws NotImplementedException.
+      // entries, CancelledPermanently ones too, are removed.
       foreach (User usr in userList)
       {
         switch (usr.UserState)
@@ -911,6 +911,7 @@ namespace RingManagerCore
           case UserState.CancelledFromNew:
           case UserState.CancelledFromModified:
           case UserState.CancelledFromUnmodified:
+          case UserState.CancelledPermanently:
           listUsersCancelled.AddLast(usr);
           break;
 
@@ -942,6 +943,7 @@ namespace RingManagerCore
           case GroupState.CancelledFromNew:
           case GroupState.CancelledFromModified:
           case GroupState.CancelledFromUnmodified:
+          case GroupState.CancelledPermanently:
           listGroupsCancelled.AddLast(grp);
           break;
 
@@ -1037,13 +1039,9 @@ namespace RingManagerCore
         }
         if (!isGroupPresent(GrpName))
         {
-          // AddGroup marks the group New. A blank group name creates a group named "".
+          // AddGroup marks the group New. A blank group name creates a group named "". Only the
+          // groups created here are reported.
           AddGroup(new Group(GrpName));
-        }
-        // Every row's group is reported, not only groups created here. The substring check also
-        // skips a name that is contained in a name already listed.
-        if (!newGroups.Contains(GrpName))
-        {
           newGroups += GrpName + " ";
         }
         User usr = getUserByPhone(userPhone);
@@ -1054,8 +1052,10 @@ namespace RingManagerCore
         }
         else
         {
-          // An existing user is updated in place with no state change, so the new values are not
-          // marked for upload, and the sheet's expiration date is ignored here.
+          // An existing user is updated in place; a change of its device data marks an unmodified
+          // user Modified, so that it is uploaded. The sheet's expiration date is ignored here.
+          if (usr.UserState == UserState.Unmodified && (usr.Group != GrpName || !usr.Enabled))
+            usr.UserState = UserState.Modified;
           usr.Name = Name;
           usr.Surname = Surname;
           usr.Enabled = true;
@@ -1085,54 +1085,58 @@ namespace RingManagerCore
       String line;
 
 
-      // The reader is closed only on the normal paths. An exception in the parsing below leaves
-      // the file open.
+      // The reader is closed on every path, an exception in the parsing below included.
       srFileCSV = new StreamReader(fileName);
-           bool sectionFound = false;
-      // Lines are skipped until the first one that holds the localized name, surname and phone
-      // column headers. A file without that header imports nothing.
-      do
+      try
       {
-        line = srFileCSV.ReadLine();
-        if (line==null)
+             bool sectionFound = false;
+        // Lines are skipped until the first one that holds the localized name, surname and phone
+        // column headers. A file without that header imports nothing.
+        do
         {
-          srFileCSV.Close();
-          return;
-        }
+          line = srFileCSV.ReadLine();
+          if (line==null)
+          {
+            return;
+          }
         
-        if (line == string.Empty)
-          continue;
-        if (line.Contains(RingDllRes.usrName) && line.Contains(RingDllRes.usrSurname) && line.Contains(RingDllRes.usrPhone))
-        {
-          sectionFound = true;
-        }
-        else if (line.Contains(RingDllRes.grpPin))
-        {
-          //the group part is skipped
-          continue;
-        }
-      } while (!sectionFound);
+          if (line == string.Empty)
+            continue;
+          if (line.Contains(RingDllRes.usrName) && line.Contains(RingDllRes.usrSurname) && line.Contains(RingDllRes.usrPhone))
+          {
+            sectionFound = true;
+          }
+          else if (line.Contains(RingDllRes.grpPin))
+          {
+            //the group part is skipped
+            continue;
+          }
+        } while (!sectionFound);
 
-            sectionFound = false;
-            // sectionFound is never set in this loop, so it only ends at end of file. Repeated
-            // header lines are skipped, and every other line is parsed as a user.
-            do 
-            {
-                line = srFileCSV.ReadLine();
-                if (line==null)
-                {
-                    break ;
-                }
-                if (line.Contains(RingDllRes.usrName) && line.Contains(RingDllRes.usrSurname) && line.Contains(RingDllRes.usrPhone))
-                {
-                    //do nothing. new header
-                }
-                else
-                {
-                    ImportFromCSV_users(line);
-                }
-            } while (!sectionFound);
-            srFileCSV.Close();
+              sectionFound = false;
+              // sectionFound is never set in this loop, so it only ends at end of file. Repeated
+              // header lines are skipped, and every other line is parsed as a user.
+              do 
+              {
+                  line = srFileCSV.ReadLine();
+                  if (line==null)
+                  {
+                      break ;
+                  }
+                  if (line.Contains(RingDllRes.usrName) && line.Contains(RingDllRes.usrSurname) && line.Contains(RingDllRes.usrPhone))
+                  {
+                      //do nothing. new header
+                  }
+                  else
+                  {
+                      ImportFromCSV_users(line);
+                  }
+              } while (!sectionFound);
+      }
+      finally
+      {
+        srFileCSV.Close();
+      }
     }
 
 
@@ -1148,8 +1152,9 @@ namespace RingManagerCore
 
       char[] separators = { ',', ';', '"' };
       // Splits on commas, semicolons and quotes, so a quoted field that contains a comma moves
-      // every later column. Fewer than seven fields throws IndexOutOfRangeException.
+      // every later column. A line with fewer than seven fields, such as a blank one, is skipped.
       string[] sLinex = line.Split(separators);
+      if (sLinex.Length < 7) return;
 
             strPhone = sLinex[2].Trim().Replace("-", "").Replace(" ", "");
 
@@ -1210,9 +1215,13 @@ namespace RingManagerCore
       }
       else
       {
+        // As with the Excel import, an existing user is changed in place; a change of its device
+        // data marks an unmodified user Modified, so that it is uploaded.
+        if (usr.UserState == UserState.Unmodified
+            && (usr.Group != strGroupName || usr.Enabled != bActive || usr.ExpirationDate != dtExpirationDate))
+          usr.UserState = UserState.Modified;
         usr.Name = strName;
         usr.Surname = strSurname;
-        // As with the Excel import, an existing user is changed in place with no state change.
         usr.Enabled = bActive;
         usr.Group = strGroupName;
         usr.ExpirationDate = dtExpirationDate;
@@ -1368,11 +1377,10 @@ namespace RingManagerCore
 
       try
       {
-        // Any failure returns false without saying why. An exception thrown by Write leaves the
-        // writer open.
-        StreamWriter sw = new StreamWriter(csvFile);
-        sw.Write(ToString());
-        sw.Close();
+        // Any failure returns false without saying why. The writer is closed also when Write
+        // throws.
+        using (StreamWriter sw = new StreamWriter(csvFile))
+          sw.Write(ToString());
       }
       catch
       {

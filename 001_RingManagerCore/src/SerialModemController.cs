@@ -388,9 +388,9 @@ namespace RingManagerCore
 
         public void SetTime(DateTime time)
         {
-            // The format uses '.' for time separators so the culture cannot alter them, then swaps
-            // them to ':'. For example "25/03/07,14:05:09".
-            string timeStr = time.ToString("yy/MM/dd,HH.mm.ss").Replace('.', ':');
+            // The format uses '.' for time separators, then swaps them to ':'; the invariant
+            // culture keeps the '/' date separators. For example "25/03/07,14:05:09".
+            string timeStr = time.ToString("yy/MM/dd,HH.mm.ss", CultureInfo.InvariantCulture).Replace('.', ':');
             lock (serialLockObj)
             {
                 serialPort.Write(string.Format(SerialCommand.command_SetTime, timeStr));
@@ -452,7 +452,7 @@ namespace RingManagerCore
                             ModemActionStep(this, new ModemControllerEventArgs(RingDllRes.compactUsersOngoing, userCount + numDelUsr));
                     }
                     while (!dataReceived.Contains(SerialCommand.feedback_CompactUsersCompleted));
-                    if (ModemActionCompleted != null)
+                    if (ModemActionStep != null)
                         ModemActionStep(this, new ModemControllerEventArgs(RingDllRes.compactUsersCompleted, userCount + numDelUsr));
 
                     if (ModemActionStarted != null)
@@ -471,7 +471,7 @@ namespace RingManagerCore
                     }
                     while (!dataReceived.Contains(SerialCommand.feedback_CompactGroupsCompleted));
 
-                    if (ModemActionCompleted != null)
+                    if (ModemActionStep != null)
                         ModemActionStep(this, new ModemControllerEventArgs(RingDllRes.compactGrpCompleted, groupCount + numDelGrp));
 
 
@@ -491,7 +491,7 @@ namespace RingManagerCore
                     }
                     while (!dataReceived.Contains(SerialCommand.feedback_CompactLogsCompleted));
 
-                    if (ModemActionCompleted != null)
+                    if (ModemActionStep != null)
                         ModemActionStep(this, new ModemControllerEventArgs(RingDllRes.compactLogsCompleted, logListCount));
 
                     if (ModemActionStarted != null)
@@ -510,7 +510,7 @@ namespace RingManagerCore
                     }
                     while (!dataReceived.Contains(SerialCommand.feedback_CompactSettingsCompleted));
 
-                    if (ModemActionCompleted != null)
+                    if (ModemActionStep != null)
                         ModemActionStep(this, new ModemControllerEventArgs(RingDllRes.compactGrpsCompleted, settingCount));
 
 
@@ -539,10 +539,13 @@ namespace RingManagerCore
                         ModemActionCompleted(this, new ModemControllerEventArgs(RingDllRes.compactTerminated, 1));
                     Debug.WriteLine(exc);
                 }
+                finally
+                {
+                    // Restored on every way out, a cancel included
+                    serialPort.ReadTimeout = timeOut;
 
-                serialPort.ReadTimeout = timeOut;
-
-                serialPort.DataReceived += new SerialDataReceivedEventHandler(dataReceivedHandler);
+                    serialPort.DataReceived += new SerialDataReceivedEventHandler(dataReceivedHandler);
+                }
             }
         }
 
@@ -591,7 +594,7 @@ namespace RingManagerCore
                 Thread.Sleep(10000);
                 if (serialPort.IsOpen)
                     OpenConnection(PIN);
-                if (ModemActionCompleted != null)
+                if (ModemActionStep != null)
                     ModemActionStep(this, new ModemControllerEventArgs(RingDllRes.rebootCompleted, 3));
             }
         }
@@ -674,7 +677,7 @@ namespace RingManagerCore
                     }
                     while (!sFeedback.Contains(SerialCommand.feedback_resetLogsCompleted));
 
-                    if (ModemActionCompleted != null)
+                    if (ModemActionStep != null)
                         ModemActionStep(this, new ModemControllerEventArgs(RingDllRes.formatCompleted, total));
 
                 }
@@ -682,11 +685,13 @@ namespace RingManagerCore
                 {
                     Debug.WriteLine(e);
                     MessageBox.Show(RingDllRes.mbFormatError, RingDllRes.error, MessageBoxButtons.OK, MessageBoxIcon.Error);
-                    if (ModemActionCompleted != null)
+                    if (ModemActionStep != null)
                         ModemActionStep(this, new ModemControllerEventArgs(RingDllRes.formatCompleted, total));
                 }
-
-                serialPort.DataReceived += new SerialDataReceivedEventHandler(dataReceivedHandler);
+                finally
+                {
+                    serialPort.DataReceived += new SerialDataReceivedEventHandler(dataReceivedHandler);
+                }
             }
         }
 
@@ -734,8 +739,8 @@ namespace RingManagerCore
                 }
                 catch
                 {
-                    // On failure this returns before re-attaching the DataReceived handler.
                     MessageBox.Show("Impossibile leggere lo spazio disponibile sul modem", "Errore", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+                    serialPort.DataReceived += new SerialDataReceivedEventHandler(dataReceivedHandler);
                     return -1;
                 }
 
@@ -786,12 +791,17 @@ namespace RingManagerCore
                 catch
                 {
                     MessageBox.Show(RingDllRes.mbLogError, RingDllRes.error, MessageBoxButtons.OK, MessageBoxIcon.Error);
+                    serialPort.DataReceived += new SerialDataReceivedEventHandler(dataReceivedHandler);
+                    return;
                 }
                 String sFeedback = "";
                 do
                 {
                     if (cancelOperation)
+                    {
+                        serialPort.DataReceived += new SerialDataReceivedEventHandler(dataReceivedHandler);
                         return;
+                    }
                     try
                     {
                         receivedData = readExisting(serialPort);
@@ -845,12 +855,17 @@ namespace RingManagerCore
                 catch
                 {
                     MessageBox.Show(RingDllRes.mbLogError, RingDllRes.error, MessageBoxButtons.OK, MessageBoxIcon.Error);
+                    serialPort.DataReceived += new SerialDataReceivedEventHandler(dataReceivedHandler);
+                    return;
                 }
                 String sFeedback = "";
                 do
                 {
                     if (cancelOperation)
+                    {
+                        serialPort.DataReceived += new SerialDataReceivedEventHandler(dataReceivedHandler);
                         return;
+                    }
                     try
                     {
                         receivedData = readExisting(serialPort);
@@ -913,12 +928,17 @@ namespace RingManagerCore
                 catch
                 {
                     MessageBox.Show(RingDllRes.mbLogError, RingDllRes.error, MessageBoxButtons.OK, MessageBoxIcon.Error);
+                    serialPort.DataReceived += new SerialDataReceivedEventHandler(dataReceivedHandler);
+                    return;
                 }
                 String sFeedback = "";
                 do
                 {
                     if (cancelOperation)
+                    {
+                        serialPort.DataReceived += new SerialDataReceivedEventHandler(dataReceivedHandler);
                         return;
+                    }
                     try
                     {
                         receivedData = readExisting(serialPort);
@@ -1069,7 +1089,7 @@ namespace RingManagerCore
                 }
                 catch
                 {
-                    // This early return skips re-attaching the DataReceived handler.
+                    serialPort.DataReceived += new SerialDataReceivedEventHandler(dataReceivedHandler);
                     return -1;
                 }
 
@@ -1102,7 +1122,10 @@ namespace RingManagerCore
                 do
                 {
                     if (cancelOperation)
+                    {
+                        serialPort.DataReceived += new SerialDataReceivedEventHandler(dataReceivedHandler);
                         return sFeedback;
+                    }
                     try
                     {
                         receivedData = readExisting(serialPort);
@@ -1146,18 +1169,24 @@ namespace RingManagerCore
         {
             String returnValue = "";
 
-            // The date is formatted with the current culture's separator, unlike ModifyUser, which
-            // forces '/'.
-            string expD = user.ExpirationDate.ToString("yy/MM/dd");
+            // The invariant culture keeps the '/' separators, as ModifyUser does.
+            string expD = user.ExpirationDate.ToString("yy/MM/dd", CultureInfo.InvariantCulture);
             string ena = user.Enabled ? "si" : "no";
             string st = string.Format(SerialCommand.command_AddUser, user.Phone, user.Group, ena, expD);
 
             lock (serialLockObj)
             {
                 serialPort.DataReceived -= new SerialDataReceivedEventHandler(dataReceivedHandler);
-                serialPort.Write(st);
-                returnValue = serialPort.ReadLine();
-                showIfDebugging(returnValue);
+                try
+                {
+                    serialPort.Write(st);
+                    returnValue = serialPort.ReadLine();
+                    showIfDebugging(returnValue);
+                }
+                catch (Exception e)
+                {
+                    Debug.WriteLine(e);
+                }
                 serialPort.DataReceived += new SerialDataReceivedEventHandler(dataReceivedHandler);
             }
             if (returnValue.Contains(SerialCommand.feedback_Command_OK))
@@ -1171,9 +1200,16 @@ namespace RingManagerCore
             lock (serialLockObj)
             {
                 serialPort.DataReceived -= new SerialDataReceivedEventHandler(dataReceivedHandler);
-                serialPort.Write(string.Format(SerialCommand.command_DeleteUser, user.Phone));
-                returnValue = serialPort.ReadLine();
-                showIfDebugging(returnValue);
+                try
+                {
+                    serialPort.Write(string.Format(SerialCommand.command_DeleteUser, user.Phone));
+                    returnValue = serialPort.ReadLine();
+                    showIfDebugging(returnValue);
+                }
+                catch (Exception e)
+                {
+                    Debug.WriteLine(e);
+                }
                 serialPort.DataReceived += new SerialDataReceivedEventHandler(dataReceivedHandler);
             }
             if (returnValue.Contains(SerialCommand.feedback_Command_OK))
@@ -1269,7 +1305,10 @@ namespace RingManagerCore
                 do
                 {
                     if (cancelOperation)
+                    {
+                        serialPort.DataReceived += new SerialDataReceivedEventHandler(dataReceivedHandler);
                         return sFeedback;
+                    }
                     receivedData = readExisting(serialPort);
                     sFeedback += receivedData;
                     if (ModemActionStep != null && receivedData.Contains("@"))
@@ -1526,6 +1565,7 @@ namespace RingManagerCore
                 if (ModemActionStep != null)
                     ModemActionStep(this, new ModemControllerEventArgs(RingDllRes.updatingGrp, nGlobalCommands));
             }	//for groups
+            bool groupsFailed = failed;
 
             //STEP TWO, modify users.
             int nUserCommands = 0;
@@ -1587,9 +1627,9 @@ namespace RingManagerCore
                 }
             }		//for users
 
-            // The failure flag is reset here. First-pass user and group errors are reported only
-            // if they fail again, and later group deletions can set it once more.
-            failed = false;
+            // The failure flag goes back to what the groups left. First-pass user errors are
+            // reported only if they fail again, and later group deletions can set it once more.
+            failed = groupsFailed;
 
             foreach (User user in usersOnError)
             {
@@ -1997,7 +2037,7 @@ namespace RingManagerCore
                 setOk = setSetting("PROGRAMMING_NUMBERS", phoneNumbers);
                 if (!setOk)
                 {
-                    effectiveLocalSettings.AuthorizedSmsPhoneNumber = new ArrayList(compResult.LocalSettings.AuthorizedSmsPhoneNumber);
+                    effectiveLocalSettings.AuthorizedSmsPhoneNumber = new ArrayList(compResult.ModemSettings.AuthorizedSmsPhoneNumber);
                     operationFailed = true;
                 }
                 else
@@ -2182,7 +2222,10 @@ namespace RingManagerCore
                 do
                 {
                     if (cancelOperation)
+                    {
+                        serialPort.DataReceived += new SerialDataReceivedEventHandler(dataReceivedHandler);
                         return readSettings;
+                    }
                     try
                     {
                         receivedData = readExisting(serialPort);
@@ -2216,7 +2259,10 @@ namespace RingManagerCore
                     do
                     {
                         if (cancelOperation)
+                        {
+                            serialPort.DataReceived += new SerialDataReceivedEventHandler(dataReceivedHandler);
                             return readSettings;
+                        }
                         try
                         {
                             receivedData = readExisting(serialPort);
@@ -2723,8 +2769,9 @@ namespace RingManagerCore
             string[] cell1 = allLogsString.Split(delim1, StringSplitOptions.RemoveEmptyEntries);
             int logStringsCount;
             string[] logStrings;
-            // A trailing line naming a ".log" file is dropped from the entries.
-            if (cell1[cell1.Length - 1].ToLower().Contains(".log"))
+            // A trailing line naming a ".log" file is dropped from the entries. An empty list has
+            // no lines at all.
+            if (cell1.Length > 0 && cell1[cell1.Length - 1].ToLower().Contains(".log"))
             {
                 //to skip an inconsistency line
                 logStringsCount = cell1.Length - 1;
@@ -2980,7 +3027,7 @@ namespace RingManagerCore
             string ena = group.Enabled ? "si" : "no";
             str[3] = ena;
             //String for expiration date
-            str[4] = group.ExpirationDate.ToString("yy/MM/dd,hh:mm", new CultureInfo(@"it-IT"))
+            str[4] = group.ExpirationDate.ToString("yy/MM/dd,HH:mm", new CultureInfo(@"it-IT"))
                 .Replace(".", "/")
                 .Replace("-", "/");
 

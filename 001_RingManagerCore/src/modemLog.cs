@@ -75,11 +75,21 @@ namespace RingManagerCore {
             }
 
 
-			// Fields are joined with ", " and nothing is quoted, so a comma inside a name or
-			// description adds an extra CSV column.
-			ret = dtLogDate.ToString()+", "+strFormatPhone+", "+strLogUserName+", "+logType.ToString()+", "+strDescription;
+			// Fields are joined with ", ". A name or description that holds a comma or a quote is
+			// quoted right after its comma, so that it stays one CSV column.
+			ret = dtLogDate.ToString()+", "+strFormatPhone+","+csvField(strLogUserName)+", "+logType.ToString()+","+csvField(strDescription);
 
 			return ret;
+		}
+
+		/// <summary>
+		/// The field with the space that follows its comma, or quoted when it holds a comma or a quote
+		/// </summary>
+		static string csvField(string value)
+		{
+			if (value == null || value.IndexOfAny(new char[] { ',', '"', '\r', '\n' }) < 0)
+				return " " + value;
+			return "\"" + value.Replace("\"", "\"\"") + "\"";
 		}
 
 		public int CompareTo(object obj)
@@ -265,16 +275,14 @@ namespace RingManagerCore {
 		}
 		
         /// <summary>
-        /// Returns false on any I/O failure. The writer is not closed if Write throws, so the file
-        /// handle stays open until finalization.
+        /// Returns false on any I/O failure. The writer is closed also when Write throws.
         /// </summary>
         public bool SaveToCSV(string fileName)
         {
             try
             {
-                StreamWriter sw = new StreamWriter(fileName);
-                sw.Write(ToString());
-                sw.Close();
+                using (StreamWriter sw = new StreamWriter(fileName))
+                    sw.Write(ToString());
             }
             catch
             {

@@ -112,7 +112,16 @@ namespace RingManager.Tests
         [Fact]
         public void TheClockSetIsTheClockRead()
         {
-            modem.SetTime(new DateTime(2031, 2, 3, 4, 5, 6));
+            CultureInfo culture = Thread.CurrentThread.CurrentCulture;
+            Thread.CurrentThread.CurrentCulture = new CultureInfo("de-DE");   // '.' between the parts of a date
+            try
+            {
+                modem.SetTime(new DateTime(2031, 2, 3, 4, 5, 6));
+            }
+            finally
+            {
+                Thread.CurrentThread.CurrentCulture = culture;
+            }
             Settle();
             Assert.StartsWith("31/02/03,04:05:0", modem.GetTime());
         }
@@ -126,13 +135,14 @@ namespace RingManager.Tests
             staff.set_scheduled_time_Week(1, new DateTime(2000, 1, 1, 20, 0, 0), new DateTime(2000, 1, 1, 22, 0, 0));
             staff.EnabledMonths[7] = false;
             staff.PinGate = 2;
-            staff.ExpirationDate = new DateTime(2030, 12, 31);
+            staff.ExpirationDate = new DateTime(2030, 12, 31, 23, 59, 0);
             local.AddGroup(staff);
             local.AddUser(new User("+39333100", "staff", new DateTime(2030, 6, 30), false));
             local.AddUser(NewUser("+39333101", "default"));
 
             PhoneBook committed = modem.CommitPhoneBook(local);
             Assert.Equal(new[] { "+39333100", "+39333101" }, committed.UserList.Select(u => u.Phone));
+            device.WaitFor(0, "30/12/31,23:59");   // the group's expiry on a 24-hour clock
 
             PhoneBook read = modem.getPhonebook();
             Assert.True(read.getGroup("staff").IsEquivalent(staff));
@@ -184,8 +194,8 @@ namespace RingManager.Tests
 
             string completed = null;
             OnModemActionCompleted done = (s, e) => completed = e.ActionName;
-            modem.ModemActionCompleted += done;
-            modem.Compact();
+            modem.ModemActionCompleted += done;   // no step handler
+            Assert.Null(Dismissed(() => modem.Compact()));
             modem.ModemActionCompleted -= done;
             Assert.Equal(RingDllRes.compactTerminated, completed);
             Assert.Equal(0, modem.getDeletedUser());
@@ -332,6 +342,11 @@ namespace RingManager.Tests
             Assert.Null(committed.getUserByPhone("+39333600"));
             Assert.NotNull(committed.getUserByPhone("+39333601"));
             Assert.Null(modem.getPhonebook().getUserByPhone("+39333600"));
+
+            // a refused group with no users is reported too
+            PhoneBook groupOnly = new PhoneBook();
+            groupOnly.AddGroup(new Group("night;day"));
+            Assert.Equal(RingDllRes.error, Dismissed(() => modem.CommitPhoneBook(groupOnly)));
         }
     }
 }

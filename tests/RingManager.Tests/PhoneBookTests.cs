@@ -86,6 +86,10 @@ namespace RingManager.Tests
 
             Assert.Throws<ArgumentException>(() => pb.RemoveGroup(pb.getGroup(PhoneBook.DefaultGroupName)));
             Assert.Throws<PhoneBook.GroupArgumentException>(() => pb.ModifyGroup(new Group("other")));
+
+            // once uploaded, the retired number is gone
+            pb.CleanStates();
+            Assert.Null(pb.getUserByPhone("+39777"));
         }
 
         [Fact]
@@ -104,6 +108,9 @@ namespace RingManager.Tests
             Assert.True(pb.SaveToCsvFile(file));
 
             PhoneBook imported = new PhoneBook();
+            imported.AddUser(new User("+39456", "default", "Anna", "Rossi", "", UserState.New, PhoneBook.MaxExpirationDate, false));
+            imported.getUserByPhone("+39456").UserState = UserState.Unmodified;
+            File.AppendAllText(file, "\n+39999\n");   // a blank line and a short row
             imported.ImportFromCSV(file);
             string text = File.ReadAllText(file);
             File.Delete(file);
@@ -117,6 +124,7 @@ namespace RingManager.Tests
             Assert.Equal(expiry, user.ExpirationDate);
             Assert.False(user.Enabled);
             Assert.True(imported.getUserByPhone("+39456").Enabled);
+            Assert.Equal(UserState.Modified, imported.getUserByPhone("+39456").UserState);   // to be uploaded
         }
 
         [Fact]
@@ -124,6 +132,7 @@ namespace RingManager.Tests
         {
             ModemLogList logs = new ModemLogList();
             logs.Add(new ModemLog(new DateTime(2026, 1, 2, 3, 4, 5), "+391234567890", "open", LogType.RingAccess));
+            logs.Add(new ModemLog(new DateTime(2026, 1, 2, 3, 4, 6), "+391234567890", "open, please", LogType.SmsAccess));
             PhoneBook pb = new PhoneBook();
             pb.AddUser(new User("+391234567890", "default", "Anna", "Rossi", "", UserState.New, PhoneBook.MaxExpirationDate, true));
             logs.PopulateLogsWithName(pb);
@@ -131,7 +140,8 @@ namespace RingManager.Tests
             Assert.True(logs.SaveToCSV(file));
             string[] lines = File.ReadAllLines(file);
             File.Delete(file);
-            Assert.Equal(new DateTime(2026, 1, 2, 3, 4, 5) + ", +39 123 4567890, Anna Rossi, RingAccess, open", lines.Last());
+            Assert.Equal(new DateTime(2026, 1, 2, 3, 4, 5) + ", +39 123 4567890, Anna Rossi, RingAccess, open", lines[lines.Length - 2]);
+            Assert.Equal(new DateTime(2026, 1, 2, 3, 4, 6) + ", +39 123 4567890, Anna Rossi, SmsAccess,\"open, please\"", lines.Last());
         }
     }
 }

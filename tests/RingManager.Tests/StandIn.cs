@@ -47,11 +47,6 @@ namespace RingManager.Tests
             try
             {
                 WaitFor(0, "Device stand-in");
-                // Compact, Reset and Reboot raise the step event wherever a completion handler
-                // exists: all three are subscribed, as in the program.
-                Modem.ModemActionStarted += (s, e) => { };
-                Modem.ModemActionStep += (s, e) => { };
-                Modem.ModemActionCompleted += (s, e) => { };
                 string found;
                 if (!Modem.AutoDetectPortAndConnect(Port, out found) || Modem.OpenConnection(Pin) != 1)
                     throw new InvalidOperationException("no connection to the device stand-in on " + Port);
@@ -73,7 +68,8 @@ namespace RingManager.Tests
             WaitFor(from, "log CALL: ");
         }
 
-        void WaitFor(int from, string text)
+        // Returns once the device has printed the text (a command it received, a log) from its line number on
+        internal void WaitFor(int from, string text)
         {
             DateTime end = DateTime.Now.AddSeconds(20);
             lock (output)

@@ -82,6 +82,20 @@ namespace RingManager.Tests
         }
 
         [Fact]
+        public void TheUsersOfARenamedGroupGoToTheDeviceInTheNewGroup()
+        {
+            PhoneBook local = Book("staff");
+            AddUser(local, "+1", "staff", UserState.Unmodified);
+            PhoneBook device = Book("staff");
+            device.AddUser(new User("+1", "staff", PhoneBook.MaxExpirationDate, true));
+            local.RenameGroup("staff", "crew");
+
+            CompareResult res = new Synchronization().ComparePhoneBooks(local, device, Mode.SynchObjects);
+            Assert.Equal(Action.ModifyModem, ActionOf(RowsByPhone(res.GetUserTable())["+1"]));
+            Assert.Equal("crew", new Synchronization().GenerateMergedPhoneBook(res).getUserByPhone("+1").Group);
+        }
+
+        [Fact]
         public void MergedPhoneBookCarriesTheStatesCommitPhoneBookActsOn()
         {
             PhoneBook local;
@@ -111,6 +125,8 @@ namespace RingManager.Tests
             device.GprsData.APN = "web";
             Synchronization synch = new Synchronization();
 
+            local.AnonimousAccessGroup.EnabledMonths = new bool[12];   // no month open, on both sides
+            device.AnonimousAccessGroup.EnabledMonths = new bool[12];
             CompareSettingsResult res = synch.CompareSettings(local, device, Mode.ImportOverwriteModem);
             DataTable table = res.GetSettingsTable();
             Assert.Equal(10, table.Rows.Count);
@@ -125,6 +141,9 @@ namespace RingManager.Tests
             Assert.True(merged.SMSanswer);
             Assert.Equal("", merged.GprsData.APN);
             Assert.Equal("+39111", local.ModemPhone);
+            merged.CommandDurationArray[0] = 9;
+            merged.SetConnectionPINtype(0, 5);
+            Assert.Equal(new[] { 2, 100 }, new[] { local.CommandDurationArray[0], local.ConnectionPINarray[0] });
         }
 
         // every case of the device comparison, in the project's states
