@@ -103,7 +103,7 @@ namespace RingManagerGUI
         /// </summary>
         void port_DataReceived(object sender, System.IO.Ports.SerialDataReceivedEventArgs e)
         {
-            string data = port.ReadExisting();
+            string data = ((SerialPort)sender).ReadExisting();
             appendText(data);
         }
 
@@ -113,8 +113,9 @@ namespace RingManagerGUI
             {
                 UpdateTextCallback d = new UpdateTextCallback(appendText);
 
-                // Invoke waits for the UI thread, so chunks are appended in arrival order.
-                this.Invoke(d, new object[] { text });
+                // BeginInvoke does not wait for the UI thread, which may be closing the port and
+                // waiting for this handler; the queued chunks are appended in arrival order.
+                this.BeginInvoke(d, new object[] { text });
             }
             else
             {

@@ -442,12 +442,12 @@ namespace RingManagerGUI
 
             // If the last project cannot be loaded, the catch block resets the form to a blank,
             // unmodified, unnamed project. The phonebook display is still initialised either way.
+            InizializeUserListControl();
+            InizializeGroupListControl();
             try
             {
                 // Load last opened file(s), if exists
                 LoadLastRingFile();
-                InizializeUserListControl();
-                InizializeGroupListControl();
                 InitDisplayPhonebook();
             }
             catch
