@@ -24,10 +24,15 @@ namespace RingManagerGUI
 			{
 				// The version test is a plain string comparison against "3.1.0". From that version
 				// on, the phone number is stored without its "P" prefix, and the prefix is added
-				// back here for display. A stored "+" number or an empty one is shown unchanged.
+				// back here for display. A stored "+" number or an empty one is shown unchanged, as
+				// is any other.
 				if(modemSettings.SwControllerVersion.CompareTo("3.1.0") >= 0 && !modemSettings.ModemPhone.ToLower().StartsWith("p"))
 				{
 					tbModemPhone.Text = "P" + modemSettings.ModemPhone;
+				}
+				else
+				{
+					tbModemPhone.Text = modemSettings.ModemPhone;
 				}
 			}
 			// The Tag on this box is an error flag. True blocks confirming the installation panel,
@@ -276,9 +281,9 @@ namespace RingManagerGUI
 
 		private void SaveInstallationData()
 		{
-			// Only an uppercase "P" is stripped here before storing. The number is kept without
-			// the prefix, as InitModemSettings expects.
-			if(modemSettings.SwControllerVersion.CompareTo("3.1.0") >= 0 && tbModemPhone.Text.StartsWith("P"))
+			// A "P" or "p" is stripped here before storing. The number is kept without the
+			// prefix, as InitModemSettings expects.
+			if(modemSettings.SwControllerVersion.CompareTo("3.1.0") >= 0 && (tbModemPhone.Text.StartsWith("P") || tbModemPhone.Text.StartsWith("p")))
 			{
 				modemSettings.ModemPhone = tbModemPhone.Text.Substring(1);
 			}
@@ -543,15 +548,15 @@ namespace RingManagerGUI
 				// the regPhoneNumber field. A "P" number is accepted only from version "3.1.0" on.
 				if(tbNewPhone.Text.StartsWith("+"))
 				{
-					regPhoneNumber = new Regex("^\\+\\d*$");
+					regPhoneNumber = new Regex("^\\+\\d+$");
 				}
 				else
 				{
 					// First of all, must be known if the version is at least 3.1
 					if(modemSettings.SwControllerVersion.CompareTo("3.1.0") >= 0 && (tbNewPhone.Text.StartsWith("P") || tbNewPhone.Text.StartsWith("p")))
-						regPhoneNumber = new Regex("^[pP]\\d*$");
+						regPhoneNumber = new Regex("^[pP]\\d+$");
 					else
-						regPhoneNumber = new Regex("^\\+\\d*$");
+						regPhoneNumber = new Regex("^\\+\\d+$");
 				}
 				items[0]=tbNewPhone.Text;
 				items[1]=tbNewOwner.Text;
@@ -563,11 +568,12 @@ namespace RingManagerGUI
 				if(ok)
 				{
 					// Stored numbers have no "P" prefix, so the prefix is removed before the
-					// lookup or the Remove would find nothing.
+					// lookup or it would find nothing. The owner goes at the number's position.
 					if(modemSettings.SwControllerVersion.CompareTo("3.1.0") >= 0 && selectedPhone.ToLower().StartsWith("p"))
 						selectedPhone = selectedPhone.Substring(1);
-					modemSettings.AuthorizedSmsPhoneNumber.Remove(selectedPhone);
-					modemSettings.AuthorizedSmsPhoneOwner.Remove(selectedOwner);
+					int index = modemSettings.AuthorizedSmsPhoneNumber.IndexOf(selectedPhone);
+					modemSettings.AuthorizedSmsPhoneNumber.RemoveAt(index);
+					modemSettings.AuthorizedSmsPhoneOwner.RemoveAt(index);
 					string phoneCleanNumber;
 					if(modemSettings.SwControllerVersion.CompareTo("3.1.0") >= 0 && (items[0].StartsWith("P") || items[0].StartsWith("p")))
 					{
@@ -608,15 +614,15 @@ namespace RingManagerGUI
 				String[] items=new string[2];
 				if(tbNewPhone.Text.StartsWith("+"))
 				{
-					regPhoneNumber = new Regex("^\\+\\d*$");
+					regPhoneNumber = new Regex("^\\+\\d+$");
 				}
 				else
 				{
 					// First of all, must be known if the version is at least 3.1
 					if(modemSettings.SwControllerVersion.CompareTo("3.1.0") >= 0 && (tbNewPhone.Text.StartsWith("P") || tbNewPhone.Text.StartsWith("p")))
-						regPhoneNumber = new Regex("^[pP]\\d*$");
+						regPhoneNumber = new Regex("^[pP]\\d+$");
 					else
-						regPhoneNumber = new Regex("^\\+\\d*$");
+						regPhoneNumber = new Regex("^\\+\\d+$");
 				}
 				items[0]=tbNewPhone.Text;
 				items[1]=tbNewOwner.Text;
@@ -800,11 +806,12 @@ namespace RingManagerGUI
 					// delete the item in the list
 					lvAuthorizedPhone.Items.Remove(selectedRow);
 					// The "P" prefix is removed so the number matches the stored form before it is
-					// removed from modemSettings.
+					// removed from modemSettings, with the owner at the same position.
 					if(modemSettings.SwControllerVersion.CompareTo("3.1.0") >= 0 && phoneNumber.ToLower().StartsWith("p"))
 						phoneNumber = phoneNumber.Substring(1);
-					modemSettings.AuthorizedSmsPhoneNumber.Remove(phoneNumber);
-					modemSettings.AuthorizedSmsPhoneOwner.Remove(phoneOwner);
+					int index = modemSettings.AuthorizedSmsPhoneNumber.IndexOf(phoneNumber);
+					modemSettings.AuthorizedSmsPhoneNumber.RemoveAt(index);
+					modemSettings.AuthorizedSmsPhoneOwner.RemoveAt(index);
 					refreshSynchroPanelSettings();
 					bRingFileModified = true;
 					if(strRelativeRingFileName != "")

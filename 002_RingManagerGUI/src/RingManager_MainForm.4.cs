@@ -56,10 +56,13 @@ namespace RingManagerGUI
 				if(dialogResult == DialogResult.Yes)
 				{
 					lvAuthorizedPhone.Items.Remove(LVIresult);
-					// The number and the owner are removed from two lists by value, not by
-					// position; with duplicate values the first match is removed from each list.
-					modemSettings.AuthorizedSmsPhoneNumber.Remove(lvPvalue);
-					modemSettings.AuthorizedSmsPhoneOwner.Remove(lvVvalue);
+					// The "P" prefix is removed so the number matches the stored form; the owner is
+					// removed at the number's position, as the two lists are parallel.
+					if(modemSettings.SwControllerVersion.CompareTo("3.1.0") >= 0 && lvPvalue.ToLower().StartsWith("p"))
+						lvPvalue = lvPvalue.Substring(1);
+					int index = modemSettings.AuthorizedSmsPhoneNumber.IndexOf(lvPvalue);
+					modemSettings.AuthorizedSmsPhoneNumber.RemoveAt(index);
+					modemSettings.AuthorizedSmsPhoneOwner.RemoveAt(index);
 					refreshSynchroPanelSettings();
 					bRingFileModified=true;
 					// An asterisk after the file name in the title marks unsaved changes. Without

@@ -394,7 +394,7 @@ namespace RingManagerGUI
 					if (modemSettings.SwControllerVersion.CompareTo("3.1.0") >= 0 && (phone.StartsWith("P") || phone.StartsWith("p")))
 					{
 						// versione firmware recente
-						regPhoneNumber = new Regex(@"^[pP]\d*$");
+						regPhoneNumber = new Regex(@"^[pP]\d+$");
 					}
 					else
 					{
@@ -423,8 +423,8 @@ namespace RingManagerGUI
 				}
 				else
 				{
-					// \d* also allows zero digits, so a lone "+" matches.
-					regPhoneNumber = new Regex(@"^\+\d*$");
+					// At least one digit must follow the "+".
+					regPhoneNumber = new Regex(@"^\+\d+$");
 				}
 
 				if (!regPhoneNumber.IsMatch(phone, 0))

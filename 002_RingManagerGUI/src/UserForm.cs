@@ -74,7 +74,8 @@ namespace RingManagerGUI
 				foreach (RingManagerCore.Group group in this.phonebook.GroupList)
 				{
 					// Cancelled groups, and groups Disabled, Updated or NotPresent, are not offered.
-					// The user's current group still gets its description shown.
+					// The user's current group still gets its description shown. Group names match
+					// ignoring case, as in the phone book.
 					if ((group.GroupState != RingManagerCore.GroupState.CancelledFromNew)&&
 					    (group.GroupState != RingManagerCore.GroupState.CancelledFromModified)&&
 					    (group.GroupState != RingManagerCore.GroupState.CancelledFromUnmodified)&&
@@ -83,9 +84,9 @@ namespace RingManagerGUI
 					    (group.GroupState != RingManagerCore.GroupState.Updated )&&
 					    (group.GroupState != RingManagerCore.GroupState.NotPresent))
 						this.comboBoxGroup.Items.Add(group.GroupName);
-					if (group.GroupName == user.Group)
+					if (group.GroupName.ToLower() == user.Group.ToLower())
 					{
-						this.comboBoxGroup.Text = user.Group;
+						this.comboBoxGroup.Text = group.GroupName;
 						this.updateGroupDescription(group);
 					}
 				}
@@ -248,7 +249,7 @@ namespace RingManagerGUI
                             {
 								// The pattern field is replaced on each check, so it always
 								// follows the prefix of the text being checked.
-								this.regPhoneNumber = new System.Text.RegularExpressions.Regex(@"^[pP]\d*$");
+								this.regPhoneNumber = new System.Text.RegularExpressions.Regex(@"^[pP]\d+$");
                             }
                             else
                             {
@@ -271,8 +272,8 @@ namespace RingManagerGUI
                             }
                         }
                         else
-						    this.regPhoneNumber = new System.Text.RegularExpressions.Regex(@"^\+\d*$");
-                        // Because of \d*, a lone '+' or 'P' also matches.
+						    this.regPhoneNumber = new System.Text.RegularExpressions.Regex(@"^\+\d+$");
+                        // At least one digit must follow the '+' or 'P'.
                         if (!this.regPhoneNumber.IsMatch(testPhone))
                         {
                             MessageBox.Show(RingManagerGUIRes.usrPhoneFormatDetailedErrMsg, RingManagerGUIRes.warning, MessageBoxButtons.OK, MessageBoxIcon.Warning);

@@ -26,6 +26,22 @@ namespace RingManager.Tests
             form.GetType().GetMethod(method, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(form, args);
         }
 
+        // Runs the job, giving each message box it shows the answer
+        internal static void Answering(DialogResult answer, System.Action job)
+        {
+            using (Timer timer = new Timer { Interval = 100 })
+            {
+                timer.Tick += (s, e) =>
+                {
+                    foreach (Form open in Application.OpenForms.Cast<Form>().ToList())
+                        if (open.GetType().Name == "MessageBoxForm")
+                            open.DialogResult = answer;
+                };
+                timer.Start();
+                job();
+            }
+        }
+
         [Fact]
         public void MainFormStartsAndShows()
         {
@@ -165,6 +181,87 @@ namespace RingManager.Tests
                 monitor.ShowMonitor(false, "4.1.6");
                 Application.DoEvents();
                 Assert.True(Field<TableLayoutPanel>(monitor, "tlPanelMonitor").Right <= Field<GroupBox>(monitor, "gb_compact").Left);
+            }
+        }
+
+        [Fact]
+        public void AnAuthorizedNumberUpdatedOrDeletedTakesItsOwnOwnerAlong()
+        {
+            using (RingManager_MainForm form = new RingManager_MainForm(""))
+            {
+                form.Show();
+                ModemSettings settings = Field<ModemSettings>(form, "modemSettings");
+                settings.AuthorizedSmsPhoneNumber = new System.Collections.ArrayList { "+391", "+392", "+393", "+394", "+396" };
+                settings.AuthorizedSmsPhoneOwner = new System.Collections.ArrayList { "Anna", "Bea", "Anna", "Bea", "Anna" };
+                Call(form, "InitModemSettings");
+                Field<TabControl>(form, "Ring_tabControl").SelectedTab = Field<TabPage>(form, "tP_Settings");
+                ListView numbers = Field<ListView>(form, "lvAuthorizedPhone");
+                Func<string> pairs = () => string.Join(" ", settings.AuthorizedSmsPhoneNumber.Cast<string>().Zip(settings.AuthorizedSmsPhoneOwner.Cast<string>(), (n, o) => n + "=" + o));
+
+                numbers.Items[3].Selected = true;   // Delete key on +394
+                Answering(DialogResult.Yes, () => Call(form, "lvAuthorizedPhone_KeyDown", null, new KeyEventArgs(Keys.Delete)));
+                Assert.Equal("+391=Anna +392=Bea +393=Anna +396=Anna", pairs());
+
+                numbers.Items[2].Selected = true;   // Modify, then Update +393 to +395
+                Call(form, "buttonModifyAuthorizedNumber_Click", null, EventArgs.Empty);
+                Field<TextBox>(form, "tbNewPhone").Text = "+395";
+                Field<TextBox>(form, "tbNewOwner").Text = "Carla";
+                Call(form, "buttonAuthorizedPhone_Click", null, EventArgs.Empty);
+                Assert.Equal("+391=Anna +392=Bea +396=Anna +395=Carla", pairs());
+
+                numbers.SelectedItems.Clear();
+                numbers.Items[3].Selected = true;   // Delete button on +396
+                Answering(DialogResult.Yes, () => Call(form, "ButtonDeleteAuthorizedNumberClick", null, EventArgs.Empty));
+                Assert.Equal("+391=Anna +392=Bea +395=Carla", pairs());
+            }
+        }
+
+        [Fact]
+        public void TheDevicePhoneIsStoredWithoutEitherPrefixAndEachStoredNumberIsShown()
+        {
+            using (RingManager_MainForm form = new RingManager_MainForm(""))
+            {
+                ModemSettings settings = Field<ModemSettings>(form, "modemSettings");
+                settings.SwControllerVersion = "3.3.1";
+                TextBox phone = Field<TextBox>(form, "tbModemPhone");
+                phone.Text = "p0123";
+                Call(form, "SaveInstallationData");
+                Assert.Equal("0123", settings.ModemPhone);
+
+                // A project of an older controller, with a number without '+', after one with '+'
+                phone.Text = "+3900";
+                settings.SwControllerVersion = "3.0.0";
+                Call(form, "InitModemSettings");
+                Assert.Equal("0123", phone.Text);
+            }
+        }
+
+        [Fact]
+        public void TheUserFormKeepsAGroupNamedInAnotherCaseAndRefusesAPrefixWithoutDigits()
+        {
+            PhoneBook pb = new PhoneBook();
+            pb.AddGroup(new Group("staff"));
+            User user = new User("+39555", "STAFF", "Anna", "Verdi", "", UserState.New, PhoneBook.MaxExpirationDate, true);
+            pb.AddUser(user);
+            ModemSettings settings = new ModemSettings();
+            settings.SwControllerVersion = "3.3.1";
+            using (UserForm form = new UserForm(user, pb, settings))
+            {
+                Call(form, "buttonSave_Click", null, EventArgs.Empty);
+                Assert.Equal("staff", user.Group);
+            }
+
+            User added = new User("", "", "", "", "", UserState.New, DateTime.Now, false);
+            using (UserForm form = new UserForm(added, pb, settings))
+            {
+                Field<TextBox>(form, "tbPhone").Text = "P";
+                Answering(DialogResult.OK, () =>
+                {
+                    Call(form, "tbPhone_Leave", null, EventArgs.Empty);
+                    Call(form, "buttonSave_Click", null, EventArgs.Empty);
+                });
+                Assert.NotEqual(DialogResult.OK, form.DialogResult);
+                Assert.Equal("", added.Phone);
             }
         }
     }
