@@ -78,7 +78,7 @@ namespace RingManagerGUI
 			
 			
 			// If the dialog is cancelled after the user chose to replace, the phonebook has
-			// already been cleared and is not restored.
+			// already been cleared and is not restored; the lists then show it cleared.
 			if (openFileDialogCsvExcel.ShowDialog() != DialogResult.Cancel)
 			{
 				strImportFileName = openFileDialogCsvExcel.FileName;
@@ -253,7 +253,11 @@ namespace RingManagerGUI
 				
 			}
 			else
+			{
 				strImportFileName = "";
+				PopulateGroupListControl();
+				PopulateUserListControl();
+			}
 		}
 
 		void cambiaPasswordToolStripMenuItem_Click(object sender, EventArgs e)

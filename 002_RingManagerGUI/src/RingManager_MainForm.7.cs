@@ -535,8 +535,8 @@ namespace RingManagerGUI
                 bgWorkerSerial.RunWorkerAsync();
                 progress.ShowDialog();
 
-                // importedModemSettings is null when no settings read has produced a result. After
-                // a failed read it holds an empty ModemSettings object and is still compared.
+                // importedModemSettings is null when no settings read has produced a result, as
+                // after a failed read.
                 if (importedModemSettings != null)
                 {
                     // Aggiorno la grafica
@@ -588,7 +588,7 @@ namespace RingManagerGUI
             catch (Exception ex)
             {
                 Debug.WriteLine(ex);
-                importedModemSettings = new ModemSettings();
+                importedModemSettings = null;
 				// No error box is shown when the failure came from the user cancelling.
 				if (!actionCanceled)
 					MessageBox.Show(RingManagerGUIRes.impSetErrMsg.Replace(@"\n", "\n"), RingManagerGUIRes.importSettings, MessageBoxButtons.OK, MessageBoxIcon.Error);

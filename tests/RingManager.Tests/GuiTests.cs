@@ -264,5 +264,17 @@ namespace RingManager.Tests
                 Assert.Equal("", added.Phone);
             }
         }
+
+        [Fact]
+        public void AFailedSettingsReadLeavesNoEmptySettingsToCompareWithTheProjects()
+        {
+            using (RingManager_MainForm form = new RingManager_MainForm(""))
+            {
+                // The link counts as open, but the controller was never probed, so the read throws
+                typeof(RingManager_MainForm).GetField("bConnModemState", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(form, true);
+                Answering(DialogResult.OK, () => Call(form, "bgWorkerSerial_ImportSettings", null, null));
+                Assert.Null(Field<ModemSettings>(form, "importedModemSettings"));
+            }
+        }
     }
 }
