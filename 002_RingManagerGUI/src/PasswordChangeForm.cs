@@ -118,6 +118,7 @@ namespace RingManagerGUI {
 			else {
 				strPukCode = "";
 			}
+			fPu.Dispose();
 		}
 	}
 }

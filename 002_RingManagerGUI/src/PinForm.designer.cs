@@ -20,6 +20,7 @@ namespace RingManagerGUI {
 				if (components != null) {
 					components.Dispose();
 				}
+				pukFo.Dispose();
 			}
 			base.Dispose(disposing);
 		}

@@ -778,6 +778,7 @@ namespace RingManagerGUI
 			{
 				// Don't do nothing
 			}
+			groupForm.Dispose();
 		}
 		
 		/// <summary>

@@ -615,6 +615,10 @@ namespace RingManagerGUI
             {
                 e.HasMorePages = false;
             }
+            font16b.Dispose();
+            font14b.Dispose();
+            font12b.Dispose();
+            fontNormal.Dispose();
 
         }
 

@@ -376,6 +376,7 @@ namespace RingManagerGUI
 			duration.ContactHelpPressed += new EventHandler(groupForm_ContactHelpPressed);
 			duration.Activate();
 			duration.ShowDialog(this);
+			duration.Dispose();
 		}
 
 		private void tbModemPhone_Leave(object sender, EventArgs e)
@@ -479,6 +480,7 @@ namespace RingManagerGUI
                 Diagnostica diagnostica = new Diagnostica(modemSettings.SwControllerVersion);
                 diagnostica.Activate();
                 diagnostica.ShowDialog(this);
+                diagnostica.Dispose();
             }
 		}
 
