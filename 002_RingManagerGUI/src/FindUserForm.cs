@@ -105,7 +105,11 @@ namespace RingManagerGUI
             if (Ring_contextMenuStrip.SourceControl == listControlUsers) // is the focus on the users list?
             {
                 if (listControlUsers.SelectedItems.Count != 0)
+                {
                     ModifyUser();
+                    // Refilled like the double-click path, so the edited values appear in the list.
+                    PopulateFoundUserListControl();
+                }
                 else
                 {
                     MessageBox.Show(RingManagerGUIRes.noUsrSel, RingManagerGUIRes.warning, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);

@@ -138,7 +138,7 @@ namespace RingManagerGUI
 							}
 							else
 							{
-							
+								return;
 							}
 						}
 						else
@@ -211,6 +211,7 @@ namespace RingManagerGUI
 							}
 							else
 							{
+								return;
 							}
 							
 							
@@ -234,8 +235,8 @@ namespace RingManagerGUI
 						
 				      }
 					
-					// Lists are rebuilt and the file is marked modified even when the merge review
-					// was cancelled.
+					// Lists are rebuilt and the file is marked modified; a cancelled merge review has
+					// returned above.
 					PopulateGroupListControl();
 					PopulateUserListControl();
 					bRingFileModified = true;
@@ -489,6 +490,13 @@ namespace RingManagerGUI
 				}
 				catch
 				{
+					// The form falls back to an empty untitled session, so nothing half-read stays
+					// bound to the failed file and can be saved over it.
+					strRingFileName = "";
+					strRelativeRingFileName = "";
+					phoneBook = new PhoneBook();
+					modemSettings = new ModemSettings();
+					InitDisplayPhonebook();
 					MessageBox.Show(RingManagerGUIRes.mbImpossibleToOpenFile, RingManagerGUIRes.warning, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
 				}
 				
@@ -755,11 +763,12 @@ namespace RingManagerGUI
 					InitDisplayPhonebook();
 				}
 			}
-			// The file on disk now matches memory, so nothing is pending, whether the load worked
-			// or not.
-			bRingFileModified = false;
+			// A failed load was reset above. An untitled session is not reread, so its unsaved
+			// edits stay marked.
 			if (strRingFileName != "")
 			{
+				// The file on disk now matches memory, so nothing is pending.
+				bRingFileModified = false;
 				int indexToSlash = strRingFileName.LastIndexOf(System.IO.Path.DirectorySeparatorChar);
 				string slashSubString = strRingFileName.Substring(indexToSlash);
 				strRelativeRingFileName = slashSubString.Substring(1);

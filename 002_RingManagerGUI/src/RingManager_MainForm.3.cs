@@ -632,9 +632,9 @@ namespace RingManagerGUI
 					bool isContained = false;
 					foreach (ListViewItem itemChecked in lvAuthorizedPhone.Items)
 					{
-						// Duplicates are checked against the displayed text, which still includes
-						// any "P" prefix.
-						if(itemChecked.Text == items[0])
+						// Duplicates are checked without the "P" or "p" prefix: the list shows
+						// added numbers as typed and loaded ones without it.
+						if(itemChecked.Text.TrimStart('P', 'p') == items[0].TrimStart('P', 'p'))
 						{
 							isContained = true;
 							break;

@@ -494,11 +494,12 @@ namespace RingManagerGUI
 				// progress dialog. Both reuse the bgWorkerSerial and progress fields.
 				bgWorkerSerial.RunWorkerAsync();
 				progress.ShowDialog();
-				// A cancelled phone book read disconnects and leaves the earlier comparison grids
-				// untouched.
+				// A cancelled phone book read disconnects and ends here: the earlier comparison grids
+				// stay untouched, no settings are read and synchronise is not enabled.
 				if (actionCanceled)
 				{
 					disconnectModem();
+					return;
 				}
 				else
 				{

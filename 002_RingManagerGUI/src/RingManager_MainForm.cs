@@ -611,9 +611,9 @@ namespace RingManagerGUI
                 string downloadUrl = swVersion.DownloadUrl;
                 string newManagerVersion = swVersion.Version;
 
-                // Versions are compared as strings, not numbers. Any returned version that sorts
-                // after managerSwVersion shows the update dialog, which is modal.
-                if (newManagerVersion.CompareTo(managerSwVersion) > 0) // there is an update
+                // Versions are compared as numbers, part by part, so 1.10.0 is above 1.3.5. Any
+                // returned version above managerSwVersion shows the update dialog, which is modal.
+                if (new Version(newManagerVersion).CompareTo(new Version(managerSwVersion)) > 0) // there is an update
                 {
                     SoftwareUpdate st = new SoftwareUpdate(swVersion);
                     st.ShowDialog();
@@ -727,6 +727,9 @@ namespace RingManagerGUI
             bgWorkerSerial.RunWorkerAsync();
             monitorForm.Hide();
             MessageBox.Show(RingManagerGUIRes.mbRebootingDevice, RingManagerGUIRes.information, MessageBoxButtons.OK, MessageBoxIcon.Information);
+            // The worker may still wait for the restart to complete: it is told to stop before
+            // the link is closed under it, or it would keep reading the closed port.
+            (modemController as SerialModemController).CancelSerialOperation();
             disconnectModem();
         }
 
