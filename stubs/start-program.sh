@@ -6,7 +6,7 @@
 # A phone number written to $RINGMANAGER_CALLS (default /tmp/ringmanager-calls) simulates a call to the device.
 set -e
 cd "$(dirname "$0")/.."
-dotnet build -nologo -v q 002_RingManagerGUI/RingManagerGUI.csproj
+dotnet build -nologo -v q RingManagerGUI/RingManagerGUI.csproj
 dotnet build -nologo -v q stubs/DeviceStandIn/DeviceStandIn.csproj
 dotnet build -nologo -v q stubs/UpdateService/UpdateService.csproj
 bash stubs/printer/start-printer.sh
@@ -20,6 +20,6 @@ device=$!
 mono stubs/UpdateService/bin/Debug/net48/UpdateService.exe --file stubs/UpdateService/versions.xml &
 update=$!
 trap 'kill $device $update 2>/dev/null; rm -f "${RINGMANAGER_PORT:-/dev/ttyUSB0}"' EXIT
-cd 002_RingManagerGUI/bin/Debug/net48
+cd RingManagerGUI/bin/Debug/net48
 run=(env LD_PRELOAD="$PWD/../../../../stubs/serial-lines/bin/modemlines.so" MONO_IOMAP=all MONO_HELP_VIEWER=xchm mono RingManagerGUI.exe "$@")
 if [ -n "${DISPLAY:-}" ]; then "${run[@]}"; else xvfb-run -a -s "-screen 0 1280x1024x24" "${run[@]}"; fi
