@@ -117,7 +117,7 @@ namespace RingManagerCore
 		/// <summary>
 		/// Construct a group as a copy of an other group
 		/// </summary>
-		/// <param name="grp">Group instance to copfy</param>
+		/// <param name="grp">Group instance to copy</param>
 		public Group(Group grp)
 		{
 			strGroupName = grp.strGroupName;
@@ -166,10 +166,10 @@ namespace RingManagerCore
 		/// </summary>
 		/// <param name="strGroupName_set">Name of the group</param>
 		/// <param name="dtExpirationDate_set">Expiration day</param>
-		/// <param name="dtWeekTimeRangeStart">ArWocket containing start time for each day of the week</param>
-		/// <param name="dtWeekTimeRangeEnd">ArWocket containing end time for each day of the week</param>
+		/// <param name="dtWeekTimeRangeStart">Array containing start time for each day of the week</param>
+		/// <param name="dtWeekTimeRangeEnd">Array containing end time for each day of the week</param>
 		/// <param name="iPinGate_set">Pin gate for this group</param>
-		/// <param name="bEnabled_set">Boolean enabelg/disabling the group</param>
+		/// <param name="bEnabled_set">Boolean enabling/disabling the group</param>
 		public Group(string strGroupName_set, System.DateTime dtExpirationDate_set, 
 			System.DateTime[] dtWeekTimeRangeStart, System.DateTime[] dtWeekTimeRangeEnd,
 			bool[] enabledMonths, int iPinGate_set, bool bEnabled_set)
@@ -205,10 +205,10 @@ namespace RingManagerCore
 		/// </summary>
 		/// <param name="strGroupName_set">Name of the group</param>
 		/// <param name="dtExpirationDate_set">Expiration day</param>
-		/// <param name="dtWeekTimeRangeStart">ArWocket containing start time for each day of the week</param>
-		/// <param name="dtWeekTimeRangeEnd">ArWocket containing end time for each day of the week</param>
+		/// <param name="dtWeekTimeRangeStart">Array containing start time for each day of the week</param>
+		/// <param name="dtWeekTimeRangeEnd">Array containing end time for each day of the week</param>
 		/// <param name="iPinGate_set">Pin gate for this group</param>
-		/// <param name="bEnabled_set">Boolean enabelg/disabling the group</param>
+		/// <param name="bEnabled_set">Boolean enabling/disabling the group</param>
 		/// <param name="dtActivationDate_set">ActivationTime</param>
 		/// <param name="strNotes_set">Notes of the group</param>
 		public Group(string strGroupName_set, System.DateTime dtExpirationDate_set, 
