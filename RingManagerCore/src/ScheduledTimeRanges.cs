@@ -32,11 +32,8 @@ namespace RingManagerCore
             // Each day defaults to the whole span from 00:00 to 23:59 on
             // PhoneBook.MinExpirationDate, so only the time of day is meant.
             for (int i=0; i<7; i++) {
-                DateTime _dtTimeStart = PhoneBook.MinExpirationDate.AddHours(0).AddMinutes(0);
-                DateTime _dtTimeEnd = PhoneBook.MinExpirationDate.AddHours(23).AddMinutes(59);
-
-                dtTimeStart[i] = _dtTimeStart;
-                dtTimeEnd[i] = _dtTimeEnd;
+                dtTimeStart[i] = PhoneBook.MinExpirationDate.AddHours(0).AddMinutes(0);
+                dtTimeEnd[i] = PhoneBook.MinExpirationDate.AddHours(23).AddMinutes(59);
             }
         }
 
