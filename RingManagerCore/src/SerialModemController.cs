@@ -2891,8 +2891,8 @@ namespace RingManagerCore
                             // Drin records are "date;pin;Called=number", giving for example "Pin:
                             // 12, Called Number: 555".
                             string cln = cell2[2].Replace("Called=", "");
-                            string str4 = string.Format("Pin: {0}, Called Number: {1}", cell2[1], cln);
-                            logList.Add(new ModemLog(dateTime, "", str4, logType));
+                            string strDescription = string.Format("Pin: {0}, Called Number: {1}", cell2[1], cln);
+                            logList.Add(new ModemLog(dateTime, "", strDescription, logType));
                             continue;
                         }
                         if (logType == LogType.Input)
