@@ -3024,8 +3024,7 @@ namespace RingManagerCore
             //Last field is pin enabling
             str[2] = group.PinGate.ToString();
             //Switch for group enabling/disabling
-            string ena = group.Enabled ? "si" : "no";
-            str[3] = ena;
+            str[3] = group.Enabled ? "si" : "no";
             //String for expiration date
             str[4] = group.ExpirationDate.ToString("yy/MM/dd,HH:mm", new CultureInfo(@"it-IT"))
                 .Replace(".", "/")
