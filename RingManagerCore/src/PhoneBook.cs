@@ -224,7 +224,7 @@ namespace RingManagerCore
     /// changes are uploaded successfully to the ring, normally
     /// the state is changed to unmodified. But if the modem data,
     /// like phone number, group assignment, expiration date and so
-    /// on are changed, THIS FUNaCTION MUST BE CALLED WITH AN OPPORTUNE STATE
+    /// on are changed, THIS FUNCTION MUST BE CALLED WITH AN OPPORTUNE STATE
     /// </summary>
     /// <param name="user">the user to change</param>
     /// <param name="state">the state argument is NOT checked, becuase it's up 
@@ -437,10 +437,10 @@ namespace RingManagerCore
     public void RemoveGroup(Group group)
     {
       bool bOk = false;
-      string extGroup = group.GroupName;
+      string strGroupName = group.GroupName;
 
       //the default group cannot be removed
-      if (extGroup.ToLower() != defaultGroup.GroupName.ToLower())
+      if (strGroupName.ToLower() != defaultGroup.GroupName.ToLower())
       {
 
         foreach (Group g in groupList)
@@ -466,7 +466,7 @@ namespace RingManagerCore
             //set all users belonging to the removed group to the default group
             foreach (User u in userList)
             {
-              if (u.Group.ToLower() == extGroup.ToLower())
+              if (u.Group.ToLower() == strGroupName.ToLower())
               {
                 u.Group = defaultGroup.GroupName;
                 // Users moved to the default group change state as follows. Unmodified or Modified
@@ -766,9 +766,9 @@ namespace RingManagerCore
               grp.ExpirationDate = tmpGrp.ExpirationDate;
               grp.Enabled = tmpGrp.Enabled;
               grp.PinGate = tmpGrp.PinGate;
-              DateTime[] ist, ift;
-              tmpGrp.get_scheduled_time(out ist, out ift);
-              grp.set_scheduled_time(ist, ift);
+              DateTime[] intervalStart, intervalStop;
+              tmpGrp.get_scheduled_time(out intervalStart, out intervalStop);
+              grp.set_scheduled_time(intervalStart, intervalStop);
             }
           }
           break;
