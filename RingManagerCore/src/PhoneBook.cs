@@ -992,8 +992,7 @@ namespace RingManagerCore
       cnnBuilder.Provider = "Microsoft.Jet.OLEDB.4.0";
       cnnBuilder.DataSource = fileName ?? "";
       cnnBuilder["Extended Properties"] = "Excel 8.0";
-      string cnnStrings = cnnBuilder.ConnectionString;
-      OleDbConnection myConnection = new OleDbConnection(cnnStrings);
+      OleDbConnection myConnection = new OleDbConnection(cnnBuilder.ConnectionString);
 
       string strTab = "Utenti$";
       string strQuerry = string.Format("SELECT * FROM `{0}`", strTab);
