@@ -53,7 +53,6 @@ namespace RingManagerCore {
 
 		public override string ToString()
 		{
-			string ret;
             string strFormatPhone;
 
             try
@@ -77,9 +76,7 @@ namespace RingManagerCore {
 
 			// Fields are joined with ", ". A name or description that holds a comma or a quote is
 			// quoted right after its comma, so that it stays one CSV column.
-			ret = dtLogDate.ToString()+", "+strFormatPhone+","+csvField(strLogUserName)+", "+logType.ToString()+","+csvField(strDescription);
-
-			return ret;
+			return dtLogDate.ToString()+", "+strFormatPhone+","+csvField(strLogUserName)+", "+logType.ToString()+","+csvField(strDescription);
 		}
 
 		/// <summary>
@@ -94,17 +91,17 @@ namespace RingManagerCore {
 
 		public int CompareTo(object obj)
 		{
-			// A non-ModemLog or null argument leaves obj2 null, and reading its LogDate throws a
+			// A non-ModemLog or null argument leaves otherLog null, and reading its LogDate throws a
 			// NullReferenceException.
-			ModemLog obj2 = obj as ModemLog;
+			ModemLog otherLog = obj as ModemLog;
 			
 			
 			// Unequal entries always return 1, so sorting with this comparer gives no stable
 			// order; use it only for matching. Name, call date and unique ID are not compared.
-			if(obj2.LogDate == this.dtLogDate &&
-				obj2.LogPhone == this.strLogPhone &&
-				obj2.LogType == this.logType &&
-				obj2.Description == this.strDescription)
+			if(otherLog.LogDate == this.dtLogDate &&
+				otherLog.LogPhone == this.strLogPhone &&
+				otherLog.LogType == this.logType &&
+				otherLog.Description == this.strDescription)
 				return 0;
 			else
 				return 1;
