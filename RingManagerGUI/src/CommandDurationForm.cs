@@ -110,10 +110,10 @@ namespace RingManagerGUI
         {
             for (int i = 0; i < 10; i++)
             {
-                decimal x = ((NumericUpDown)Controls["nudContact" + i]).Value;
+                decimal duration = ((NumericUpDown)Controls["nudContact" + i]).Value;
 
                 int temp = 2;
-                int.TryParse(x.ToString(), out temp);
+                int.TryParse(duration.ToString(), out temp);
                 cmdDurationArray[i]=temp;
             }
 
