@@ -305,7 +305,7 @@ namespace RingManagerGUI
             bool inserisci = false;
             userListFound.Clear();
             // An empty field is ignored. With both fields empty nothing is found. Users in the
-            // deleted, delete or undelete states never match. A user that matches both fields is
+            // cancelled states never match. A user that matches both fields is
             // added once.
             foreach (User u in phonebook.UserList)
             {
