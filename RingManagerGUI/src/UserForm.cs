@@ -60,7 +60,7 @@ namespace RingManagerGUI
 				this.tbSurname.Text = user.Surname;
                 // From controller 3.1.0 on, a stored number without '+' is shown with a 'P'
                 // prefix, for example "0123" becomes "P0123". Save strips the prefix again.
-                if (!user.Phone.StartsWith("+") && (modemSettings.SwControllerVersion.CompareTo("3.1.0") >= 0))
+                if (!user.Phone.StartsWith("+") && (modemSettings.SwControllerVersion.CompareTo(RingManagerCore.ModemSettings.NoPrefixControllerVersion) >= 0))
                 {
                     this.tbPhone.Text = "P" + user.Phone;
                 }
@@ -182,7 +182,7 @@ namespace RingManagerGUI
                     // Phone is assigned only while User.SecureMode is on, and the mode is switched
                     // off right after. Keep the assignment between these two lines.
                     RingManagerCore.User.SecureMode = true;
-                    if ((this.modemSettings.SwControllerVersion.CompareTo("3.1.0") >= 0) &&
+                    if ((this.modemSettings.SwControllerVersion.CompareTo(RingManagerCore.ModemSettings.NoPrefixControllerVersion) >= 0) &&
                         (this.tbPhone.Text.StartsWith("p") || this.tbPhone.Text.StartsWith("P")))
                     {
                         this.user.Phone = this.tbPhone.Text.Substring(1);
@@ -244,7 +244,7 @@ namespace RingManagerGUI
                         // "P0123" passes on 3.1.0 and "0123" fails.
                         if (!testPhone.StartsWith("+"))
                         {
-                            if ((this.modemSettings.SwControllerVersion.CompareTo("3.1.0") >= 0) &&
+                            if ((this.modemSettings.SwControllerVersion.CompareTo(RingManagerCore.ModemSettings.NoPrefixControllerVersion) >= 0) &&
                                 (testPhone.StartsWith("P") || testPhone.StartsWith("p")))
                             {
 								// The pattern field is replaced on each check, so it always
@@ -253,7 +253,7 @@ namespace RingManagerGUI
                             }
                             else
                             {
-                                if (this.modemSettings.SwControllerVersion.CompareTo("3.1.0") >= 0)
+                                if (this.modemSettings.SwControllerVersion.CompareTo(RingManagerCore.ModemSettings.NoPrefixControllerVersion) >= 0)
                                 {
                                     MessageBox.Show(RingManagerGUIRes.usrPhoneFormatErrMsg, RingManagerGUIRes.warning, MessageBoxButtons.OK, MessageBoxIcon.Warning);
                                     this.tbPhone.Focus();
@@ -282,7 +282,7 @@ namespace RingManagerGUI
                             this.tbPhone.Tag = true;
                             return;
                         }
-                        if ((this.modemSettings.SwControllerVersion.CompareTo("3.1.0") >= 0) &&
+                        if ((this.modemSettings.SwControllerVersion.CompareTo(RingManagerCore.ModemSettings.NoPrefixControllerVersion) >= 0) &&
                             (testPhone.StartsWith("P") || testPhone.StartsWith("p")))
                         {
                             // The prefix is dropped before the duplicate lookup because Save
