@@ -18,9 +18,9 @@ namespace RingManagerGUI
 		{
 			// Only the first selected number is edited; the list is disabled until the update
 			// button finishes, so the selection cannot change in between.
-			int Ctoselected = lvAuthorizedPhone.SelectedItems.Count;
+			int numSelected = lvAuthorizedPhone.SelectedItems.Count;
 		
-			if (Ctoselected > 0)
+			if (numSelected > 0)
 			{
 				ListViewItem LVIresult = lvAuthorizedPhone.SelectedItems[0];
 
@@ -42,9 +42,9 @@ namespace RingManagerGUI
 		// CANCELLAZIONE AUTHORIZED SMS NUMBER
 		void ButtonDeleteAuthorizedNumberClick(object sender, EventArgs e)
 		{
-			int Ctoselected = lvAuthorizedPhone.SelectedItems.Count;
+			int numSelected = lvAuthorizedPhone.SelectedItems.Count;
 			
-			if (Ctoselected > 0)
+			if (numSelected > 0)
 			{
 				//prendo la prima riga
 				ListViewItem LVIresult = new ListViewItem();
