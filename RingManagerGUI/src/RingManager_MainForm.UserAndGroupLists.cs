@@ -242,12 +242,12 @@ namespace RingManagerGUI
 	        Debug.WriteLine(String.Format("Selection event {0}", e.ChangeType));
 	        // Each selected row is either a single user or a whole group header; a row with no
 	        // group columns carries the user as its first item.
-	        foreach (RowIdentifier item in (Object[])e.Items)
+	        foreach (RowIdentifier item in e.Items)
 	        {
 	            string text;
 	            if (item.GroupColumns.Length == 0)
 	            {
-	                text = String.Format("\tSelection row item: {0}", ((Object[])item.Items)[0]);
+	                text = String.Format("\tSelection row item: {0}", item.Items[0]);
 	            }
 	            else
 	            {
@@ -260,7 +260,7 @@ namespace RingManagerGUI
 	                    {
 	                        text += "->";
 	                    }
-	                    text += listControlUsers.Columns.GroupedItems[i].GroupItemAccessor(((Object[])item.Items)[0]);
+	                    text += listControlUsers.Columns.GroupedItems[i].GroupItemAccessor(item.Items[0]);
 	                }
 	            }
 	            Trace.WriteLine(text);
