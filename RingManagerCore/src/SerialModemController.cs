@@ -1756,7 +1756,7 @@ namespace RingManagerCore
                 ModemActionStep(this, new ModemControllerEventArgs(RingDllRes.savingLogNb, 6));
 
             //Then Log Number
-            if (modemSet.SwControllerVersion.CompareTo("4.0.0") > 0)
+            if (modemSet.SwControllerVersion.CompareTo(ModemSettings.MgpControllerVersion400) > 0)
             {
                 //do not set this parameter with newer controller version
             }
@@ -1860,7 +1860,7 @@ namespace RingManagerCore
             else if (compResult.SelectedActions[1] == Synchronization.Action.ModifyModem)
             {
                 //if oldfirmware, don't send the command
-                if (compResult.ModemSettings.SwControllerVersion.CompareTo("3.0.0") >= 0)
+                if (compResult.ModemSettings.SwControllerVersion.CompareTo(ModemSettings.TenDurationsControllerVersion) >= 0)
                 {
                     string strCommandDuration = "";
                     for (int i = 0; i < 10; i++)
@@ -1898,7 +1898,7 @@ namespace RingManagerCore
             }
             else
             {
-                if (compResult.ModemSettings.SwControllerVersion.CompareTo("3.0.0") >= 0)
+                if (compResult.ModemSettings.SwControllerVersion.CompareTo(ModemSettings.TenDurationsControllerVersion) >= 0)
                 {
                     //new firmware, do nothing, set to effective
                     effectiveLocalSettings.CommandDurationArray = compResult.LocalSettings.CommandDurationArray;
@@ -1912,10 +1912,10 @@ namespace RingManagerCore
 
             // Log number is handled only for versions below 3.3.0. The inner check below 4.0.0 is
             // therefore always true here.
-            if (compResult.ModemSettings.SwControllerVersion.CompareTo("3.3.0") < 0)//Sensors override
+            if (compResult.ModemSettings.SwControllerVersion.CompareTo(ModemSettings.CleanedSettingsControllerVersion) < 0)//Sensors override
             {
                 //Then Log Number
-                if (compResult.ModemSettings.SwControllerVersion.CompareTo("4.0.0") < 0)
+                if (compResult.ModemSettings.SwControllerVersion.CompareTo(ModemSettings.MgpControllerVersion400) < 0)
                 {
                     if (compResult.SelectedActions[9] == Synchronization.Action.ModifyLocal)
                         effectiveLocalSettings.LogNumber = compResult.ModemSettings.LogNumber;
@@ -1965,7 +1965,7 @@ namespace RingManagerCore
                 // The device-number key depends on firmware. Versions 4.1.6 and later and those
                 // below 4.0.0 use RPP_NUMBER, and 4.0.x–4.1.5 use DEVICENUMBER. An empty number is
                 // sent as "-" because the device does not accept an empty value.
-                if (compResult.ModemSettings.SwControllerVersion.CompareTo("4.1.6") >= 0)
+                if (compResult.ModemSettings.SwControllerVersion.CompareTo(ModemSettings.MgpControllerVersion416) >= 0)
                 {
                     if (!string.IsNullOrEmpty(compResult.LocalSettings.ModemPhone))
                     {
@@ -1976,7 +1976,7 @@ namespace RingManagerCore
                         setOk = setSetting("RPP_NUMBER", "-");
                     }
                 }
-                else if (compResult.ModemSettings.SwControllerVersion.CompareTo("4.0.0") >= 0)
+                else if (compResult.ModemSettings.SwControllerVersion.CompareTo(ModemSettings.MgpControllerVersion400) >= 0)
                 {
                     if (!string.IsNullOrEmpty(compResult.LocalSettings.ModemPhone))
                     {
@@ -2191,7 +2191,7 @@ namespace RingManagerCore
             int total;
             // softwareVersion is set only by a successful TestRingPassepartout. Before that it is
             // null and this throws.
-            if (softwareVersion.CompareTo("4.0.0") >= 0)
+            if (softwareVersion.CompareTo(ModemSettings.MgpControllerVersion400) >= 0)
             {
                 // The expected number of '=' lines, used for the progress total only.
                 total = 31;
@@ -2249,7 +2249,7 @@ namespace RingManagerCore
                 sFeedback = sFeedback.Substring(0, allSettingsStart);
                 // From 4.0.0 the full read includes everything. Older firmware needs a second
                 // command for the special settings, and the two blocks are concatenated.
-                if (softwareVersion.CompareTo("4.0.0") >= 0)
+                if (softwareVersion.CompareTo(ModemSettings.MgpControllerVersion400) >= 0)
                 {
                     overallString = sFeedback;
                 }
@@ -2362,7 +2362,7 @@ namespace RingManagerCore
             st = nvc.Get("COMMAND_TIME");
             int cmdDuration = 3;
             int[] cmdDurationArray = new int[10];
-            if (settingsOut.SwControllerVersion.CompareTo("3.0.0") >= 0)
+            if (settingsOut.SwControllerVersion.CompareTo(ModemSettings.TenDurationsControllerVersion) >= 0)
             {
                 //new format is comma-separated sequence of ints
                 string[] tokens = st.Split(new char[]{','},StringSplitOptions.RemoveEmptyEntries);
@@ -2410,7 +2410,7 @@ namespace RingManagerCore
                 }
             }
 
-            if (settingsOut.SwControllerVersion.CompareTo("3.3.0") < 0)//Sensors override
+            if (settingsOut.SwControllerVersion.CompareTo(ModemSettings.CleanedSettingsControllerVersion) < 0)//Sensors override
             {
                 //gets log num
                 int logNumber;
@@ -2438,12 +2438,12 @@ namespace RingManagerCore
             st = nvc.Get("OPERATOR");
             settingsOut.Operator = st;
             //gets modem phone
-            if (softwareVersion.CompareTo("4.1.6") >= 0)
+            if (softwareVersion.CompareTo(ModemSettings.MgpControllerVersion416) >= 0)
             {
                 //New RPP service
                 st = nvc.Get("RPP_NUMBER");
             }
-            else if (softwareVersion.CompareTo("4.0.0") >= 0)
+            else if (softwareVersion.CompareTo(ModemSettings.MgpControllerVersion400) >= 0)
             {
                 //New RPPremote infrastructure
                 st = nvc.Get("DEVICENUMBER");
