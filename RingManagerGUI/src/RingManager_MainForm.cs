@@ -667,7 +667,7 @@ namespace RingManagerGUI
         {
             if (bConnModemState)
             {
-                int maxNumberOfUser = 2000;
+                int maxNumberOfUser = PhoneBook.MaxUserNumberInPhonebook;
                 int numberOfUser = phoneBook.UserCount;
                 // Set free size
                 decimal freePercentage = ((decimal)(maxNumberOfUser - numberOfUser) / (decimal)maxNumberOfUser) * 100;
@@ -696,7 +696,7 @@ namespace RingManagerGUI
                 iDelUsersModem = (modemController as SerialModemController).getDeletedUser();
                 iUsersModem = (modemController as SerialModemController).GetUserCount();
 
-                int maxNumberOfUser = 2000;
+                int maxNumberOfUser = PhoneBook.MaxUserNumberInPhonebook;
                 // Set free size
                 decimal freePercentage = ((decimal)(maxNumberOfUser - iUsersModem - iDelUsersModem) / (decimal)maxNumberOfUser) * 100;
                 // The clamps keep every slice within 0..100 when the modem reports more than 2000
