@@ -53,7 +53,7 @@ namespace RingManagerGUI
         // Modem settings
         private ModemSettings modemSettings;
 
-        // Contain the Ring Manager file name (with .rng extension)
+        // Contain the Ring Manager file name (with .ring extension)
         private string strRingFileName;
         private string strRelativeRingFileName;
 
