@@ -528,10 +528,10 @@ namespace RingManagerGUI
 			if(buttonAuthorizedPhone.Text == RingManagerGUIRes.settingAddNumber)
 			{
 				// At most 10 authorized SMS numbers can be added.
-				if(modemSettings.AuthorizedSmsPhoneNumber.Count >= 10)
+				if(modemSettings.AuthorizedSmsPhoneNumber.Count >= ModemSettings.MaxNumberSMSprogNumbers)
 				{
 					MessageBox.Show(String.Format(RingManagerGUIRes.maxSMSprogNbsReached, 
-						10), RingManagerGUIRes.warning, MessageBoxButtons.OK, MessageBoxIcon.Warning);
+						ModemSettings.MaxNumberSMSprogNumbers), RingManagerGUIRes.warning, MessageBoxButtons.OK, MessageBoxIcon.Warning);
 				}
 				else
 				{
