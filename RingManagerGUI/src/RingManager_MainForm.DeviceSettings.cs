@@ -122,13 +122,13 @@ namespace RingManagerGUI
 			lvAuthorizedPhone.Items.Clear();
 			// The number list and the owner list are parallel. Index i of one matches index i of
 			// the other.
-			int numCut = modemSettings.AuthorizedSmsPhoneNumber.Count;
+			int phoneCount = modemSettings.AuthorizedSmsPhoneNumber.Count;
 			// One array is reused for every row. Each ListViewItem builds its own subitems from
 			// the values the array holds at that moment.
 			String [] items= new string[2];		
-			ListViewItem [] lviArray=new ListViewItem[numCut];
+			ListViewItem [] lviArray=new ListViewItem[phoneCount];
 
-			for (int i=0; i<numCut; i++)
+			for (int i=0; i<phoneCount; i++)
 			{
 				items[0]=(string) modemSettings.AuthorizedSmsPhoneNumber[i];
 				items[1]=(string) modemSettings.AuthorizedSmsPhoneOwner[i];
@@ -390,11 +390,11 @@ namespace RingManagerGUI
 		private void SaveSMSProgrammingData()
 		{
 			btCommandDuration.Enabled = false;
-			Int32 instanceVal;
+			Int32 logNumber;
 			// The decimal value goes through its string form. A value with a fraction, or one
 			// outside the Int32 range, fails to parse and stores 0.
-			Int32.TryParse(numericUpDownLogNumber.Value.ToString(),out instanceVal);
-			modemSettings.LogNumber = instanceVal;
+			Int32.TryParse(numericUpDownLogNumber.Value.ToString(),out logNumber);
+			modemSettings.LogNumber = logNumber;
 			numericUpDownLogNumber.Enabled = false;
 			numericUpDownLogNumber.ReadOnly = true;
 			modemSettings.SMSanswer = cbAnswerSMS.Checked;
