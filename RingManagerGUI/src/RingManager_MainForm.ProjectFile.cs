@@ -119,10 +119,9 @@ namespace RingManagerGUI
 								
 								// Only an OK from the review dialog replaces the phonebook; any
 								// other result leaves it unchanged.
-								PhoneBook pb = synchro.GenerateMergedPhoneBookFromFile(compareResult);
+								phoneBook = synchro.GenerateMergedPhoneBookFromFile(compareResult);
 								
 								
-								phoneBook = pb;
 								
 								// Resource strings store line breaks as the two characters
 								// backslash and n, so they are turned into real newlines before
@@ -196,10 +195,9 @@ namespace RingManagerGUI
 							{
 								
 								
-								PhoneBook pb = synchro.GenerateMergedPhoneBookFromFile(compareResult);
+								phoneBook = synchro.GenerateMergedPhoneBookFromFile(compareResult);
 								
 								
-								phoneBook = pb;
 								
 								string groupMsg = String.Format (RingManagerGUIRes.mbNewGroups.Replace("\\n","\n"), newImportedGroups);
 								
