@@ -51,7 +51,7 @@ namespace RingManagerGUI
 
             cmdDurationArray = new int[10];
 
-            if (modemSettings.SwControllerVersion.CompareTo("3.0.0") >= 0)
+            if (modemSettings.SwControllerVersion.CompareTo(ModemSettings.TenDurationsControllerVersion) >= 0)
             { 
                 for (int i = 0; i < 10; i++)
                 { cmdDurationArray[i] = modemSettings.CommandDurationArray[i]; }

@@ -264,7 +264,7 @@ namespace RingManagerGUI
                 // A controller whose version string compares after "1.3.0" gets no compact button
                 // and no red legend, and asks for details without compaction.
                 // strActualControllerVersion must not be null here, or CompareTo throws.
-                if (strActualControllerVersion.CompareTo("1.3.0") > 0)
+                if (strActualControllerVersion.CompareTo(RingManagerCore.ModemSettings.NoCompactControllerVersion) > 0)
                 {
                     buttonCompact.Visible = false;
                     tBRedLegend.Visible = false;

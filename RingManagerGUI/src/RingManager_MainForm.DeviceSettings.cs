@@ -26,7 +26,7 @@ namespace RingManagerGUI
 				// on, the phone number is stored without its "P" prefix, and the prefix is added
 				// back here for display. A stored "+" number or an empty one is shown unchanged, as
 				// is any other.
-				if(modemSettings.SwControllerVersion.CompareTo("3.1.0") >= 0 && !modemSettings.ModemPhone.ToLower().StartsWith("p"))
+				if(modemSettings.SwControllerVersion.CompareTo(ModemSettings.NoPrefixControllerVersion) >= 0 && !modemSettings.ModemPhone.ToLower().StartsWith("p"))
 				{
 					tbModemPhone.Text = "P" + modemSettings.ModemPhone;
 				}
@@ -43,7 +43,7 @@ namespace RingManagerGUI
 			tbModemOperator.ReadOnly = true;
 			// From version "1.3.0" on, the data filter group replaces the log count and residual
 			// credit controls. Older versions show only the log count and credit controls.
-			if(modemSettings.SwControllerVersion.CompareTo("1.3.0") >= 0)
+			if(modemSettings.SwControllerVersion.CompareTo(ModemSettings.ThirtyDayLogControllerVersion) >= 0)
 			{
 				gbDataFilter.Visible = true;
 				lbMaxLog.Visible = false;
@@ -283,7 +283,7 @@ namespace RingManagerGUI
 		{
 			// A "P" or "p" is stripped here before storing. The number is kept without the
 			// prefix, as InitModemSettings expects.
-			if(modemSettings.SwControllerVersion.CompareTo("3.1.0") >= 0 && (tbModemPhone.Text.StartsWith("P") || tbModemPhone.Text.StartsWith("p")))
+			if(modemSettings.SwControllerVersion.CompareTo(ModemSettings.NoPrefixControllerVersion) >= 0 && (tbModemPhone.Text.StartsWith("P") || tbModemPhone.Text.StartsWith("p")))
 			{
 				modemSettings.ModemPhone = tbModemPhone.Text.Substring(1);
 			}
@@ -553,7 +553,7 @@ namespace RingManagerGUI
 				else
 				{
 					// First of all, must be known if the version is at least 3.1
-					if(modemSettings.SwControllerVersion.CompareTo("3.1.0") >= 0 && (tbNewPhone.Text.StartsWith("P") || tbNewPhone.Text.StartsWith("p")))
+					if(modemSettings.SwControllerVersion.CompareTo(ModemSettings.NoPrefixControllerVersion) >= 0 && (tbNewPhone.Text.StartsWith("P") || tbNewPhone.Text.StartsWith("p")))
 						regPhoneNumber = new Regex("^[pP]\\d+$");
 					else
 						regPhoneNumber = new Regex("^\\+\\d+$");
@@ -569,13 +569,13 @@ namespace RingManagerGUI
 				{
 					// Stored numbers have no "P" prefix, so the prefix is removed before the
 					// lookup or it would find nothing. The owner goes at the number's position.
-					if(modemSettings.SwControllerVersion.CompareTo("3.1.0") >= 0 && selectedPhone.ToLower().StartsWith("p"))
+					if(modemSettings.SwControllerVersion.CompareTo(ModemSettings.NoPrefixControllerVersion) >= 0 && selectedPhone.ToLower().StartsWith("p"))
 						selectedPhone = selectedPhone.Substring(1);
 					int index = modemSettings.AuthorizedSmsPhoneNumber.IndexOf(selectedPhone);
 					modemSettings.AuthorizedSmsPhoneNumber.RemoveAt(index);
 					modemSettings.AuthorizedSmsPhoneOwner.RemoveAt(index);
 					string phoneCleanNumber;
-					if(modemSettings.SwControllerVersion.CompareTo("3.1.0") >= 0 && (items[0].StartsWith("P") || items[0].StartsWith("p")))
+					if(modemSettings.SwControllerVersion.CompareTo(ModemSettings.NoPrefixControllerVersion) >= 0 && (items[0].StartsWith("P") || items[0].StartsWith("p")))
 					{
 						// It must be removed the "P"
 						phoneCleanNumber = items[0].Substring(1);
@@ -619,7 +619,7 @@ namespace RingManagerGUI
 				else
 				{
 					// First of all, must be known if the version is at least 3.1
-					if(modemSettings.SwControllerVersion.CompareTo("3.1.0") >= 0 && (tbNewPhone.Text.StartsWith("P") || tbNewPhone.Text.StartsWith("p")))
+					if(modemSettings.SwControllerVersion.CompareTo(ModemSettings.NoPrefixControllerVersion) >= 0 && (tbNewPhone.Text.StartsWith("P") || tbNewPhone.Text.StartsWith("p")))
 						regPhoneNumber = new Regex("^[pP]\\d+$");
 					else
 						regPhoneNumber = new Regex("^\\+\\d+$");
@@ -656,7 +656,7 @@ namespace RingManagerGUI
 					lvAuthorizedPhone.Columns[0].Width=-2;
 					lvAuthorizedPhone.EndUpdate();
 					string phoneCleanNumber;
-					if(modemSettings.SwControllerVersion.CompareTo("3.1.0") >= 0 && (items[0].StartsWith("P") || items[0].StartsWith("p")))
+					if(modemSettings.SwControllerVersion.CompareTo(ModemSettings.NoPrefixControllerVersion) >= 0 && (items[0].StartsWith("P") || items[0].StartsWith("p")))
 					{
 						// It must be removed the "P"
 						phoneCleanNumber = items[0].Substring(1);
@@ -705,14 +705,14 @@ namespace RingManagerGUI
 					}
 					else if(!strPhone.StartsWith("+"))
 					{
-						if(modemSettings.SwControllerVersion.CompareTo("3.1.0") >= 0 && (strPhone.StartsWith("P") || strPhone.StartsWith("p")))
+						if(modemSettings.SwControllerVersion.CompareTo(ModemSettings.NoPrefixControllerVersion) >= 0 && (strPhone.StartsWith("P") || strPhone.StartsWith("p")))
 						{
 							// From version "3.1.0" on, a number starting with "P" or "p" is
 							// accepted when focus leaves the box. Older versions need an
 							// international "+" prefix.
 							tbNewPhone.Tag = false;
 						}
-						else if(modemSettings.SwControllerVersion.CompareTo("3.1.0") >= 0)
+						else if(modemSettings.SwControllerVersion.CompareTo(ModemSettings.NoPrefixControllerVersion) >= 0)
 						{
 							MessageBox.Show(RingManagerGUIRes.phoneFormatMsg, RingManagerGUIRes.warning, MessageBoxButtons.OK, MessageBoxIcon.Warning);
 							tbNewPhone.Focus();
@@ -758,7 +758,7 @@ namespace RingManagerGUI
 		{
 			bool enableGlobalCat = false;
 			// The global category option is offered only from version "2.2.0" on.
-			if(modemSettings.SwControllerVersion.CompareTo("2.2.0") >= 0)
+			if(modemSettings.SwControllerVersion.CompareTo(ModemSettings.MultiHoursControllerVersion) >= 0)
 				enableGlobalCat = true;
 			GroupForm groupForm = new GroupForm(modemSettings.AnonimousAccessGroup, phoneBook, enableGlobalCat);
 			groupForm.ContactHelpPressed += new EventHandler(groupForm_ContactHelpPressed);
@@ -808,7 +808,7 @@ namespace RingManagerGUI
 					lvAuthorizedPhone.Items.Remove(selectedRow);
 					// The "P" prefix is removed so the number matches the stored form before it is
 					// removed from modemSettings, with the owner at the same position.
-					if(modemSettings.SwControllerVersion.CompareTo("3.1.0") >= 0 && phoneNumber.ToLower().StartsWith("p"))
+					if(modemSettings.SwControllerVersion.CompareTo(ModemSettings.NoPrefixControllerVersion) >= 0 && phoneNumber.ToLower().StartsWith("p"))
 						phoneNumber = phoneNumber.Substring(1);
 					int index = modemSettings.AuthorizedSmsPhoneNumber.IndexOf(phoneNumber);
 					modemSettings.AuthorizedSmsPhoneNumber.RemoveAt(index);

@@ -177,7 +177,7 @@ namespace RingManagerGUI
             bool v2_2 = false;
             // The version is compared as a string: any controller version equal to or above
             // "2.2.0" turns on the v2_2 mode passed to the group dialog.
-            if (!(modemSettings.SwControllerVersion.CompareTo("2.2.0") < 0))
+            if (!(modemSettings.SwControllerVersion.CompareTo(ModemSettings.MultiHoursControllerVersion) < 0))
                 v2_2 = true;
 			GroupForm gf = new GroupForm(g,phoneBook,v2_2);
 			gf.ContactHelpPressed+=new System.EventHandler(groupForm_ContactHelpPressed);

@@ -65,7 +65,7 @@ namespace RingManagerGUI
             stringPrintList.AddLast(strString);
             // This is an ordinal string comparison, not a version comparison. For example "1.10.0"
             // sorts before "1.3.0", so that version would still print the residual credit.
-            if (modemSettings.SwControllerVersion.CompareTo("1.3.0") < 0)
+            if (modemSettings.SwControllerVersion.CompareTo(ModemSettings.ThirtyDayLogControllerVersion) < 0)
             {
                 // Credito residuo
                 strString = String.Format(RingManagerGUIRes.devCreditStr, modemSettings.ResidualCredit);

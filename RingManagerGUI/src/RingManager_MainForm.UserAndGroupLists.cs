@@ -58,7 +58,7 @@ namespace RingManagerGUI
 					lvAuthorizedPhone.Items.Remove(LVIresult);
 					// The "P" prefix is removed so the number matches the stored form; the owner is
 					// removed at the number's position, as the two lists are parallel.
-					if(modemSettings.SwControllerVersion.CompareTo("3.1.0") >= 0 && lvPvalue.ToLower().StartsWith("p"))
+					if(modemSettings.SwControllerVersion.CompareTo(ModemSettings.NoPrefixControllerVersion) >= 0 && lvPvalue.ToLower().StartsWith("p"))
 						lvPvalue = lvPvalue.Substring(1);
 					int index = modemSettings.AuthorizedSmsPhoneNumber.IndexOf(lvPvalue);
 					modemSettings.AuthorizedSmsPhoneNumber.RemoveAt(index);
@@ -595,7 +595,7 @@ namespace RingManagerGUI
 			bool bV2_2_or_greater = false;
 			// This is an ordinal string comparison, not a numeric one: "2.10.0" sorts before
 			// "2.2.0", so it only works while each version part has one digit.
-			if (modemSettings.SwControllerVersion.CompareTo("2.2.0")>=0)
+			if (modemSettings.SwControllerVersion.CompareTo(ModemSettings.MultiHoursControllerVersion)>=0)
 				bV2_2_or_greater=true;
 			
 			GroupForm uf = new GroupForm(new_grp,phoneBook,bV2_2_or_greater);

@@ -527,7 +527,7 @@ namespace RingManagerGUI
             logListAvailable = false;
 
             // hide memory formatting
-            if (!(modemSettings.SwControllerVersion.CompareTo("1.3.0") < 0))
+            if (!(modemSettings.SwControllerVersion.CompareTo(ModemSettings.ThirtyDayLogControllerVersion) < 0))
             {
                 gbDataFilter.Visible = true;
                 lbMaxLog.Visible = false;
