@@ -395,14 +395,14 @@ namespace RingManagerGUI
             SetTexts();
             SetToolTips();
 
-            m_panelDrawing.LeftMargin = (float)5;
-            m_panelDrawing.RightMargin = (float)5;
-            m_panelDrawing.TopMargin = (float)5;
-            m_panelDrawing.BottomMargin = (float)5;
+            m_panelDrawing.LeftMargin = 5;
+            m_panelDrawing.RightMargin = 5;
+            m_panelDrawing.TopMargin = 5;
+            m_panelDrawing.BottomMargin = 5;
 
             m_panelDrawing.FitChart = true;
             m_panelDrawing.SliceRelativeHeight = (float)0.25;
-            m_panelDrawing.InitialAngle = (float)45;
+            m_panelDrawing.InitialAngle = 45;
 
             m_panelDrawing.EdgeLineWidth = 1;
             m_panelDrawing.EdgeColorType = System.Drawing.PieChart.EdgeColorType.DarkerDarkerThanSurface;
