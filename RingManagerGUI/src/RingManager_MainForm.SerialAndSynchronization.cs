@@ -481,7 +481,7 @@ namespace RingManagerGUI
 				else if (rB_OverwriteModem.Checked)
 					pbMode = Mode.ImportOverwriteModem;
 				else
-					pbMode = pbMode = Mode.SynchObjects;
+					pbMode = Mode.SynchObjects;
 
 				//v 1.2.1
 				bgWorkerSerial = new System.ComponentModel.BackgroundWorker();
