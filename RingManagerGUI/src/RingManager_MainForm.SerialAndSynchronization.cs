@@ -766,7 +766,7 @@ namespace RingManagerGUI
 				Winmm.PlaySound(RingManagerGUIRes.Synchro, IntPtr.Zero, (uint)Winmm.PlaySoundFlags.SND_ASYNC | (uint)Winmm.PlaySoundFlags.SND_MEMORY);
 			}
 			// Compaction is checked after every press, including when the summary was declined.
-			bool se = checkCompact();
+			checkCompact();
 		}
 
 		void bgWorkerSerial_SavePhoneBook(object sender, DoWorkEventArgs e)
