@@ -26,7 +26,7 @@ namespace RingManagerGUI
             if (this.cbSerial.Items.Count > 0)
                 this.cbSerial.SelectedIndex = 0;
             this.swVersion = swVersion;
-            if (swVersion.CompareTo("4.0.0") >= 0)
+            if (swVersion.CompareTo(RingManagerCore.ModemSettings.MgpControllerVersion400) >= 0)
             {
                 btnStop.Text = RingManagerGUIRes.diagnosticStopRestartApplication;
             }
@@ -153,7 +153,7 @@ namespace RingManagerGUI
         {
             // Below "4.0.0" the unit gets at^sjra with the .jar; from "4.0.0" on, at^sjam with the
             // .jad. btInit_Click splits the same way.
-            if (swVersion.CompareTo("4.0.0") < 0)
+            if (swVersion.CompareTo(RingManagerCore.ModemSettings.MgpControllerVersion400) < 0)
             {
                 port.Write("at^sjra=a:/rpp.jar\r\n");
             }
@@ -178,7 +178,7 @@ namespace RingManagerGUI
 
         private void btInit_Click(object sender, EventArgs e)
         {
-            if (swVersion.CompareTo("4.0.0") < 0)
+            if (swVersion.CompareTo(RingManagerCore.ModemSettings.MgpControllerVersion400) < 0)
             {
                 port.Write("at^sjra=a:/init.jar\r\n");
             }

@@ -150,7 +150,7 @@ namespace RingManagerGUI
 			// Controller versions are compared as ordinal strings. Version 1.3.0 and later never
 			// get the compaction prompt. Because the comparison is by text, "1.10.0" sorts before
 			// "1.3.0".
-			if (modemSettings.SwControllerVersion.CompareTo("1.3.0") >= 0)
+			if (modemSettings.SwControllerVersion.CompareTo(ModemSettings.NoCompactControllerVersion) >= 0)
 				return false;
 			iDelUsersModem = (modemController as SerialModemController).getDeletedUser();
 			iUsersModem = (modemController as SerialModemController).GetUserCount();

@@ -392,14 +392,14 @@ namespace RingManagerGUI
 					// SwControllerVersion is compared as a string, not as a number, so for example
 					// "10.0.0" sorts before "3.1.0". From 3.1.0 on, a number starting with P or p
 					// is accepted as an alternative to one starting with "+".
-					if (modemSettings.SwControllerVersion.CompareTo("3.1.0") >= 0 && (phone.StartsWith("P") || phone.StartsWith("p")))
+					if (modemSettings.SwControllerVersion.CompareTo(ModemSettings.NoPrefixControllerVersion) >= 0 && (phone.StartsWith("P") || phone.StartsWith("p")))
 					{
 						// versione firmware recente
 						regPhoneNumber = new Regex(@"^[pP]\d+$");
 					}
 					else
 					{
-						if (modemSettings.SwControllerVersion.CompareTo("3.1.0") >= 0)
+						if (modemSettings.SwControllerVersion.CompareTo(ModemSettings.NoPrefixControllerVersion) >= 0)
 						{
 							MessageBox.Show(
 								RingManagerGUIRes.usrPhoneFormatErrMsg,
@@ -438,7 +438,7 @@ namespace RingManagerGUI
 				}
 				else
 				{
-					if (modemSettings.SwControllerVersion.CompareTo("3.1.0") >= 0 && (phone.StartsWith("P") || phone.StartsWith("p")))
+					if (modemSettings.SwControllerVersion.CompareTo(ModemSettings.NoPrefixControllerVersion) >= 0 && (phone.StartsWith("P") || phone.StartsWith("p")))
 					{
 						phone = phone.Substring(1);
 					}
