@@ -1863,7 +1863,7 @@ namespace RingManagerCore
                 if (compResult.ModemSettings.SwControllerVersion.CompareTo(ModemSettings.TenDurationsControllerVersion) >= 0)
                 {
                     string strCommandDuration = "";
-                    for (int i = 0; i < 10; i++)
+                    for (int i = 0; i < ModemSettings.MaxNumberSMSprogNumbers; i++)
                     {
                         strCommandDuration += compResult.LocalSettings.CommandDurationArray[i].ToString();
                         if (i != 9)
@@ -2361,7 +2361,7 @@ namespace RingManagerCore
             //gets command duration
             st = nvc.Get("COMMAND_TIME");
             int cmdDuration = 3;
-            int[] cmdDurationArray = new int[10];
+            int[] cmdDurationArray = new int[ModemSettings.MaxNumberSMSprogNumbers];
             if (settingsOut.SwControllerVersion.CompareTo(ModemSettings.TenDurationsControllerVersion) >= 0)
             {
                 //new format is comma-separated sequence of ints
@@ -2375,14 +2375,14 @@ namespace RingManagerCore
                     if (!success)
                         cmdDuration = 3;
 
-                    for (int i = 0; i < 10; i++)
+                    for (int i = 0; i < ModemSettings.MaxNumberSMSprogNumbers; i++)
                         cmdDurationArray[i] = cmdDuration;
 
                 }
                 else
                 {
                     //proper ten-value sequence
-                    for (int i = 0; i < 10; i++)
+                    for (int i = 0; i < ModemSettings.MaxNumberSMSprogNumbers; i++)
                     {
                         bool success = int.TryParse(tokens[i], out cmdDuration);
                         if (!success)
@@ -2402,7 +2402,7 @@ namespace RingManagerCore
                     cmdDuration = 3;
                 settingsOut.CommandDuration = cmdDuration;
                 //save it also as an array for simplicity
-                for (int i = 0; i < 10; i++)
+                for (int i = 0; i < ModemSettings.MaxNumberSMSprogNumbers; i++)
                 {
                     // This writes into the array ModemSettings already holds, so that array must
                     // hold ten entries.
