@@ -49,11 +49,11 @@ namespace RingManagerGUI
             this.InitializeComponent();
             this.modemSettings = modemSettings;
 
-            cmdDurationArray = new int[10];
+            cmdDurationArray = new int[ModemSettings.MaxNumberSMSprogNumbers];
 
             if (modemSettings.SwControllerVersion.CompareTo(ModemSettings.TenDurationsControllerVersion) >= 0)
             { 
-                for (int i = 0; i < 10; i++)
+                for (int i = 0; i < ModemSettings.MaxNumberSMSprogNumbers; i++)
                 { cmdDurationArray[i] = modemSettings.CommandDurationArray[i]; }
             }
             else
@@ -64,7 +64,7 @@ namespace RingManagerGUI
 
                 int cmdDuration = modemSettings.CommandDuration;
                 cmdDurationArray[0] = cmdDuration;
-                for (int i = 1; i < 10; i++)
+                for (int i = 1; i < ModemSettings.MaxNumberSMSprogNumbers; i++)
                 {
                     // Hidden controls still receive the shared value, so Save writes it back
                     // unchanged to every slot.
@@ -76,7 +76,7 @@ namespace RingManagerGUI
 
             // The setter throws if a stored duration lies outside the 1 to 60 range set on each
             // control.
-            for (int i = 0; i < 10; i++)
+            for (int i = 0; i < ModemSettings.MaxNumberSMSprogNumbers; i++)
             { ((NumericUpDown)Controls["nudContact" + i]).Value = cmdDurationArray[i]; }
         }
 
@@ -94,7 +94,7 @@ namespace RingManagerGUI
         private void btApplyToAll_Click(object sender, EventArgs e)
         {
             decimal value0 = nudContact0.Value;
-            for (int i = 1; i < 10; i++)
+            for (int i = 1; i < ModemSettings.MaxNumberSMSprogNumbers; i++)
             {
                 ((NumericUpDown)Controls["nudContact" + i]).Value = value0; 
             }
@@ -108,7 +108,7 @@ namespace RingManagerGUI
 
         private void btSave_Click(object sender, EventArgs e)
         {
-            for (int i = 0; i < 10; i++)
+            for (int i = 0; i < ModemSettings.MaxNumberSMSprogNumbers; i++)
             {
                 decimal duration = ((NumericUpDown)Controls["nudContact" + i]).Value;
 
@@ -121,7 +121,7 @@ namespace RingManagerGUI
             // controllers.
             modemSettings.CommandDuration = cmdDurationArray[0];
 
-            for (int i = 0; i < 10; i++)
+            for (int i = 0; i < ModemSettings.MaxNumberSMSprogNumbers; i++)
             { modemSettings.CommandDurationArray[i] = cmdDurationArray[i]; }
 
             this.Close();
